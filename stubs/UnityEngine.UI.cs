@@ -1,0 +1,78 @@
+// Stand-in for Unity's UI package (UnityEngine.UI): the widgets the scripts read and set, as plain state.
+using System.Collections.Generic;
+
+namespace UnityEngine.UI
+{
+    public class Graphic : Behaviour
+    {
+        public Color color = Color.white;
+    }
+
+    public class Text : Graphic
+    {
+        public string text = "";
+    }
+
+    public class Image : Graphic
+    {
+        public Sprite sprite;
+        public float fillAmount = 1;
+    }
+
+    public class Selectable : Behaviour
+    {
+        public bool interactable = true;
+        public Image image;
+    }
+
+    public class Button : Selectable { }
+
+    public class Toggle : Selectable
+    {
+        public bool isOn;
+    }
+
+    public class Slider : Selectable
+    {
+        public float minValue, maxValue = 1;
+        private float current;
+        public float value
+        {
+            get { return current; }
+            set { current = Mathf.Clamp(value, minValue, maxValue); }
+        }
+    }
+
+    public class Dropdown : Selectable
+    {
+        public class OptionData
+        {
+            public string text = "";
+            public OptionData() { }
+            public OptionData(string text) { this.text = text; }
+        }
+        public List<OptionData> options = new List<OptionData>();
+        public Text captionText;
+        private int current;
+        public int value
+        {
+            get { return current; }
+            set
+            {
+                current = options.Count == 0 ? 0 : Mathf.Clamp(value, 0, options.Count - 1);
+                if (captionText != null && options.Count > 0) captionText.text = options[current].text;
+            }
+        }
+    }
+
+    public class InputField : Selectable
+    {
+        public Text textComponent;
+        private string current = "";
+        public string text
+        {
+            get { return current; }
+            set { current = value ?? ""; if (textComponent != null) textComponent.text = current; }
+        }
+    }
+}
