@@ -31,7 +31,7 @@ public static class Commands
         line = line.Trim();
         if (line.Length == 0 || line.StartsWith("#")) return "";
         try { Execute(line, output); }
-        catch (Exception ex) { output.WriteLine("error: " + (ex is TargetInvocationException t ? t.InnerException : ex).Message); }
+        catch (Exception ex) { output.WriteLine("error: " + EngineLoop.Describe(ex is TargetInvocationException t ? t.InnerException : ex)); }
         PlayerPrefs.Save();
         return output.ToString();
     }

@@ -64,6 +64,9 @@ public static class Scenes
         ["Sirketler.SessizHarfler"] = "bcdfgklmnprstvyz".Select(ch => ch.ToString()).ToArray(),
     };
 
+    // References that the scene leaves empty: MacOynayis pauses the clock while its Iddaa is set.
+    static readonly string[] Unset = { "MacOynayis.Iddaa" };
+
     static GameObject hub;
 
     /// <summary>Builds the scene with that build index; false when this build has none.</summary>
@@ -236,7 +239,7 @@ public static class Scenes
         string owner = c.GetType().Name;
         foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
-            if (f.IsInitOnly || f.DeclaringType.Assembly != c.GetType().Assembly && !(c is MovieTexturePlayer)) continue;
+            if (f.IsInitOnly || f.DeclaringType.Assembly != c.GetType().Assembly && !(c is MovieTexturePlayer) || Unset.Contains(owner + "." + f.Name)) continue;
             object value = f.GetValue(c);
             Type t = f.FieldType;
             if (t.IsArray)

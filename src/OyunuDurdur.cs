@@ -103,9 +103,8 @@ public class OyunuDurdur : MonoBehaviour
         GS.Source.PlayOneShot(GS.Tiklama);
         DurdurmaPaneli.SetActive(false);
         Durduruldumu = false;
-        // Reads the language from the "Olaylar" object, whereas KapatSettings reads it from
-        // "Demo".
-        PlayerPrefs.SetInt("Dil", GameObject.Find("Olaylar").GetComponent<Diller>().DilDD.value);
+        // Reads the language from "Demo", as KapatSettings does.
+        PlayerPrefs.SetInt("Dil", GameObject.Find("Demo").GetComponent<Diller>().DilDD.value);
         GameObject.Find("Demo").GetComponent<Diller>().DilKontrolu();
         PlayerPrefs.SetFloat("Müzik", SliderMuzik.value);
         PlayerPrefs.SetFloat("Ses", SliderSes.value);

@@ -467,7 +467,7 @@ namespace UnityEngine
             Application.isQuitting = false;
         }
 
-        private static string Describe(Exception ex)
+        public static string Describe(Exception ex)
         {
             var frame = new System.Diagnostics.StackTrace(ex, true).GetFrames().FirstOrDefault(f => f.GetFileLineNumber() > 0);
             return ex.GetType().Name + ": " + ex.Message + (frame == null ? "" : " (at " + Path.GetFileName(frame.GetFileName()) + ":" + frame.GetFileLineNumber() + ")");
