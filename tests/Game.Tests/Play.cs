@@ -32,10 +32,18 @@ public static class Play
         return GameObject.Find(objectName).GetComponent<T>();
     }
 
+    /// <summary>The game scene, loaded from the menu as the player's "new game" does (the menu's music object comes along).</summary>
+    public static GameStart GameScene()
+    {
+        Start(Scenes.Menu);
+        Run("LevelLoader.LoadLevel 1");
+        return Get<GameStart>();
+    }
+
     /// <summary>The game scene with a company made and the map open, as after OyunaBasla.</summary>
     public static GameStart NewGame(string company = "Fizz")
     {
-        Start(Scenes.Game);
+        GameScene();
         Run("GameStart.sirketismigir = " + company, "GameStart.OyuncuIsmi = Ada", "GameStart.OyunaBasla");
         return Get<GameStart>();
     }
