@@ -111,7 +111,7 @@ public static class Commands
             ?? throw new Exception("no script named " + typeName);
         Component c = EngineLoop.Objects
             .Where(o => o.activeInHierarchy && (objectName == null || o.name == objectName))
-            .Select(o => o.GetComponent(type)).FirstOrDefault(x => x != null && (!(x is Behaviour b) || b.enabled))
+            .Select(o => o.GetComponent(type)).Where(x => x != null).OrderBy(x => x is Behaviour b && !b.enabled).FirstOrDefault()
             ?? throw new Exception("no active " + typeName + (objectName == null ? "" : " on " + objectName));
         return (c, text.Substring(dot + 1));
     }

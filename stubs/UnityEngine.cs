@@ -121,10 +121,9 @@ namespace UnityEngine
                 if (c is Transform || c.destroyed) continue;
                 Component n = (Component)Activator.CreateInstance(c.GetType());
                 for (Type t = c.GetType(); t != null && t != typeof(Object); t = t.BaseType)
-                    foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        if (f.DeclaringType.Assembly != typeof(Object).Assembly || f.Name.StartsWith("<"))
+                    if (t != typeof(Component) && t != typeof(MonoBehaviour))
+                        foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                             f.SetValue(n, f.GetValue(c));
-                if (n is Behaviour b) b.enabled = ((Behaviour)c).enabled;
                 n.gameObjectRef = copy;
                 n.name = copy.name;
                 copy.components.Add(n);
