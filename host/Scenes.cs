@@ -158,6 +158,8 @@ public static class Scenes
         GameObject tasks = Make("Görevler", typeof(AnimGorev), typeof(Animator));
 
         GameObject[] rivals = Enumerable.Range(1, 4).Select(i => Make("Şirket" + i, typeof(Sirketler))).ToArray();
+        for (int i = 0; i < 4; i++) Get<Sirketler>(rivals[i]).SirketKac = i;
+        Get<RakipSirketler>(hub).SirketinTipi = 1;
         Get<FactoryInfo>(hub).On = Enumerable.Range(0, 10).Select(i => Make("On" + i, typeof(Image))).ToArray();
         GameObject[] countries = Enumerable.Range(0, CountryCount).Select(i => Make("Ulke" + i, typeof(Ulke))).ToArray();
         GameObject[] factories = Enumerable.Range(0, FactoryCount).Select(i => Make("Fabrika" + i, typeof(Fabrika))).ToArray();
@@ -205,6 +207,7 @@ public static class Scenes
         sl.Fabrikalar = factories; sl.Sirketler = rivals; sl.BankaG = banks[0];
         Get<FruitManager>(hub).Meyveler = fruits;
         Get<Outliner>(hub).OutlinerBoxesGJ = boxes;
+        foreach (GameObject b in boxes) b.SetActive(false);
         PrestijSpawn ps = Get<PrestijSpawn>(hub);
         ps.Prestiges = new[] { token };
         ps.SpawnLocations = Enumerable.Range(0, 8).Select(i => Make("SpawnLocation" + i).transform).ToArray();

@@ -36,13 +36,11 @@ public class Character : MonoBehaviour {
     void Update () {
         if (GS.Cinsiyet == 1)
         {
-            // Male portraits go to KarakterImage, but female ones are written to GS.PatronResmi
-            // instead.
             KarakterImage.sprite = GS.PatronResimleriErkek[GS.PatronResmiInt]; 
         }
         else
         {
-            GS.PatronResmi.sprite = GS.PatronResimleriKadin[GS.PatronResmiInt];
+            KarakterImage.sprite = GS.PatronResimleriKadin[GS.PatronResmiInt];
         }
 
         KarakterLeveliText.text = "Level : " + KarakterLeveli + "(" + UpgradeHakki + ")";
@@ -68,7 +66,7 @@ public class Character : MonoBehaviour {
         // grows 2.5x, e.g. 200 to 500 to 1250.
         if (Exp > MaksExp)
         {
-            Level += 1;
+            KarakterLeveli += 1;
             Exp = 0;
             MaksExp = Mathf.FloorToInt(MaksExp * 2.5f);
             UpgradeHakki += 1;

@@ -376,6 +376,7 @@ public class zaman : MonoBehaviour {
             {
                 GS.Fabrikalar[i].GetComponent<Fabrika>().GunSizeGunaydi = true;
             }
+            kamera.GetComponent<RakipSirketler>().GunSizeGunaydi = true;
             // Research points gain a random 0 to 0.9 each day.
             arastirma.arastirmapuani += Random.Range(0, 0.9f);
             
