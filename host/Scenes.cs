@@ -142,7 +142,7 @@ public static class Scenes
         typeof(DropdownTranslate), typeof(SaveLoadSlot), typeof(LevelLoader), typeof(MusicPlayer), typeof(Dontdestroy),
         typeof(PanelKontrol), typeof(PanellerManagement), typeof(VideoYoneticisi), typeof(GifPlayer), typeof(GA_FREE_Demo00),
         typeof(Helper), typeof(Highlited), typeof(Engeller), typeof(Destroy), typeof(OpenFactory), typeof(MouseCursor),
-        typeof(CharacterFeatures), typeof(KarakterOzellikleri), typeof(DilKodu), typeof(Ogretici),
+        typeof(CharacterFeatures), typeof(KarakterOzellikleri), typeof(DilKodu), typeof(Ogretici), typeof(MacOynayis),
     };
     static readonly Type[] Managers = typeof(GameStart).Assembly.GetTypes()
         .Where(t => typeof(MonoBehaviour).IsAssignableFrom(t) && !t.IsAbstract && !OwnObjects.Contains(t)).OrderBy(t => t.Name).ToArray();
@@ -151,10 +151,11 @@ public static class Scenes
 
     static void BuildGame()
     {
+        // the camera heads the scene, so its CameraMovement starts before GameStart.Start switches it off
+        GameObject camera = Make("Main Camera", typeof(Camera), typeof(CameraMovement));
         hub = Make("Olaylar", Managers);
         GameObject demo = Make("Demo", typeof(Diller));
         Get<Diller>(demo).DilDD = Dropdown("DilDD", LanguageNames);
-        GameObject camera = Make("Main Camera", typeof(Camera), typeof(CameraMovement));
         GameObject tasks = Make("Görevler", typeof(AnimGorev), typeof(Animator));
 
         GameObject[] rivals = Enumerable.Range(1, 4).Select(i => Make("Şirket" + i, typeof(Sirketler))).ToArray();
@@ -197,6 +198,9 @@ public static class Scenes
         gs.Ulkeler = countries; gs.Fabrikalar = factories; gs.FabrikaIkonlari = icons; gs.Sirketler = rivals;
         gs.TarimGO = farms; gs.MeyveGO = fruits; gs.MainCamera = camera; gs.MainCameraC = Get<Camera>(camera);
         gs.ZTDD = Dropdown("ZTDD", "0", "1", "2", "3", "4");
+        // panels that the scene holds hidden: the quarterly report, and the betting panel with its MacOynayis
+        gs.AylikRapor = Make("AylikRapor"); gs.AylikRapor.SetActive(false);
+        gs.IddaaP = Make("IddaaP", typeof(MacOynayis)); gs.IddaaP.SetActive(false);
         Get<CameraMovement>(camera).Kamera = Get<Camera>(camera);
         zaman z = Get<zaman>(hub);
         z.SirketGO = rivals[0]; z.SirketGOO = rivals[1]; z.SirketGOOO = rivals[2]; z.SirketGOOOO = rivals[3];

@@ -85,8 +85,8 @@ public class zaman : MonoBehaviour {
         AG = GS.Ulkeler[0].GetComponent<Ulke>().X.GetComponent<AnimGorev>();
 
         // The quarterly report opens on day 30 of months 3, 6, 9 and 12, in the last hours of the
-        // day, and only while RaporYolla is set. Setting saat to 23.9 lets the add below cross 24
-        // almost at once. The day then ends, gun leaves 30, and the check stops matching on later
+        // day, and only while RaporYolla is set. Setting saat to 24 ends the day below in this
+        // same frame, even at a low speed. gun leaves 30, and the check stops matching on later
         // frames.
         if ((gun == 30) && (saat > 20) && (saat < 24) && ((ay == 3) || (ay == 6) || (ay == 9) || (ay == 12)) && RaporYolla)
         {
@@ -97,7 +97,7 @@ public class zaman : MonoBehaviour {
             GS.Source.volume = gameObject.GetComponent<OyunuDurdur>().SliderSes.value;
             GS.AylikRapor.SetActive(true);
             Sirket.ZamanHizi = 0;
-            saat = 23.9f;
+            saat = 24;
         }
         // While the report panel is open, the speed is forced back to 0 every frame.
         if (GS.AylikRapor.activeSelf == true)
