@@ -52,7 +52,7 @@ public static class Scenes
         ["PanellerManagement.Butonlar"] = 3, ["VideoYoneticisi.Clones"] = 3, ["VideoYoneticisi.Butonlar"] = 3,
         ["VideoYoneticisi.Yazilar"] = 3, ["NeededMaterials.Meyveler"] = 13, ["IcecekUretme.Renkler"] = 7,
         ["IcecekUretme.StickerImages"] = 13, ["IcecekUretme.StickerRenkler"] = 13, ["IcecekUretme.MaviKirmizi"] = 2,
-        ["IcecekUretme.Maddeler"] = 3, ["IcecekUretme.Eksilikler"] = 3, ["Character.Upgradeler"] = 3,
+        ["IcecekUretme.Eksilikler"] = 3, ["Character.Upgradeler"] = 3,
         ["Sirketler.Logolar"] = 24, ["Sirketler.Bir"] = 1, ["Sirketler.Iki"] = 1,
     };
 
@@ -192,6 +192,8 @@ public static class Scenes
             Get<FabrikaAc>(icons[i]).FabrikaNo = i;
         }
         foreach (GameObject f in fruits) Get<MeyveAlKodu>(f).MeyveIsmi = f.name;
+        // a season curve (two months a value, the last slot for Start's copy of the first): cheap in summer
+        foreach (GameObject f in fruits) Get<MeyveAlKodu>(f).Mevsimler = new[] { .2f, .4f, .6f, .8f, .6f, .4f, 0f };
 
         GameStart gs = Get<GameStart>(hub);
         gs.Ulkeler = countries; gs.Fabrikalar = factories; gs.FabrikaIkonlari = icons; gs.Sirketler = rivals;
@@ -204,6 +206,15 @@ public static class Scenes
         SaveLoad sl = Get<SaveLoad>(hub);
         sl.Fabrikalar = factories; sl.Sirketler = rivals; sl.BankaG = banks[0];
         Get<FruitManager>(hub).Meyveler = fruits;
+        // the drink designer: the flavour dropdown in NeededMaterials' order, the four taste sliders 0..10,
+        // the older designer's five additive buttons showing "off" (MaviKirmizi[0])
+        IcecekUretimi iu = Get<IcecekUretimi>(hub);
+        iu.Aroma = Dropdown("Aroma", "Bogurtlen", "Cilek", "Elma", "Kiraz", "Portakal", "Seftali", "Uzum", "Ananas", "Limon", "Greyfurt", "Karpuz", "Armut", "Nar");
+        iu.BagimliTat = Slider("BagimliTat", 10); iu.TatliEksi = Slider("TatliEksi", 10); iu.PH = Slider("PH", 10); iu.Gaz = Slider("Gaz", 10);
+        IcecekUretme ue = Get<IcecekUretme>(hub);
+        ue.MaviKirmizi = new[] { new Sprite { name = "Mavi" }, new Sprite { name = "Kirmizi" } };
+        ue.Maddeler = Enumerable.Range(0, 5).Select(i => Get<Image>(Make("Madde" + i, typeof(Image)))).ToArray();
+        foreach (Image m in ue.Maddeler) m.sprite = ue.MaviKirmizi[0];
         Get<Outliner>(hub).OutlinerBoxesGJ = boxes;
         PrestijSpawn ps = Get<PrestijSpawn>(hub);
         ps.Prestiges = new[] { token };
@@ -225,6 +236,13 @@ public static class Scenes
         d.captionText = Make(name + " label", typeof(Text)).GetComponent<Text>();
         d.value = 0;
         return d;
+    }
+
+    static Slider Slider(string name, float max)
+    {
+        Slider s = Get<Slider>(Make(name, typeof(Slider)));
+        s.maxValue = max;
+        return s;
     }
 
     static void FillAll()

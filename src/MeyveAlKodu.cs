@@ -52,7 +52,7 @@ public class MeyveAlKodu : MonoBehaviour
            // Within a season, the price interpolates the Mevsimler values across the 60 days of
            // Gun. A higher season value, or a higher yield (Verimlilik), gives a lower price. The
            // formula is scaled by 700 to a per-ton price.
-           TonFiyati = (KiloFiyatiTemel+(1-Verimlilik )+(2.5f - (Mevsimler[ZMN.mevsim] + ((Mevsimler[5] - Mevsimler[0])* GunFloat))*2.5f)) * 700;
+           TonFiyati = (KiloFiyatiTemel+(1-Verimlilik )+(2.5f - (Mevsimler[ZMN.mevsim] + ((Mevsimler[6] - Mevsimler[5])* GunFloat))*2.5f)) * 700;
         }
         else
         {

@@ -453,6 +453,7 @@ public class IcecekUretimi : MonoBehaviour
         // With all three sliders at zero, Toplam becomes zero and the additive percentages divide
         // by zero until a slider moves.
         IcecekTadi = 0;
+        icecektadig = 0;
         KatkiMaddesiTat = 0;
         Kafein.value = 0;
         Tatlandirici.value = 0;
