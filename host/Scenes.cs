@@ -159,6 +159,10 @@ public static class Scenes
 
         GameObject[] rivals = Enumerable.Range(1, 4).Select(i => Make("Şirket" + i, typeof(Sirketler))).ToArray();
         Get<FactoryInfo>(hub).On = Enumerable.Range(0, 10).Select(i => Make("On" + i, typeof(Image))).ToArray();
+        Slider masraf = (Slider)Blank(typeof(Slider), Get<FabrikaPaneli>(hub), "MasrafBelirle");
+        masraf.minValue = 1; masraf.maxValue = 3;
+        Get<FabrikaPaneli>(hub).MasrafBelirle = masraf;
+        Get<Istanbul>(hub).VerilecekPara = 1;
         GameObject[] countries = Enumerable.Range(0, CountryCount).Select(i => Make("Ulke" + i, typeof(Ulke))).ToArray();
         GameObject[] factories = Enumerable.Range(0, FactoryCount).Select(i => Make("Fabrika" + i, typeof(Fabrika))).ToArray();
         GameObject[] icons = Enumerable.Range(0, FactoryCount).Select(i => Make("FabrikaIkon" + i, typeof(BoxCollider), typeof(FabrikaAc))).ToArray();
@@ -188,7 +192,9 @@ public static class Scenes
         {
             Get<Fabrika>(factories[i]).FabrikaIsmi = "Fabrika" + i;
             Get<Fabrika>(factories[i]).Ulkeler = countries;
-            Make("Fabrika" + i + " upgrade").transform.SetParent(factories[i].transform);
+            GameObject upgrade = Make("Fabrika" + i + " upgrade");
+            upgrade.transform.SetParent(factories[i].transform);
+            upgrade.SetActive(false);
             Get<FabrikaAc>(icons[i]).FabrikaNo = i;
         }
         foreach (GameObject f in fruits) Get<MeyveAlKodu>(f).MeyveIsmi = f.name;

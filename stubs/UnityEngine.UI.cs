@@ -34,8 +34,10 @@ namespace UnityEngine.UI
 
     public class Slider : Selectable
     {
-        public float minValue, maxValue = 1;
-        private float current;
+        private float current, min, max = 1;
+        // as in Unity, a new range clamps the value into it
+        public float minValue { get { return min; } set { min = value; current = Mathf.Clamp(current, min, max); } }
+        public float maxValue { get { return max; } set { max = value; current = Mathf.Clamp(current, min, max); } }
         public float value
         {
             get { return current; }
