@@ -162,6 +162,10 @@ public static class Scenes
         for (int i = 0; i < 4; i++) Get<Sirketler>(rivals[i]).SirketKac = i;
         Get<RakipSirketler>(hub).SirketinTipi = 1;
         Get<FactoryInfo>(hub).On = Enumerable.Range(0, 10).Select(i => Make("On" + i, typeof(Image))).ToArray();
+        Slider masraf = (Slider)Blank(typeof(Slider), Get<FabrikaPaneli>(hub), "MasrafBelirle");
+        masraf.minValue = 1; masraf.maxValue = 3;
+        Get<FabrikaPaneli>(hub).MasrafBelirle = masraf;
+        Get<Istanbul>(hub).VerilecekPara = 1;
         GameObject[] countries = Enumerable.Range(0, CountryCount).Select(i => Make("Ulke" + i, typeof(Ulke))).ToArray();
         GameObject[] factories = Enumerable.Range(0, FactoryCount).Select(i => Make("Fabrika" + i, typeof(Fabrika))).ToArray();
         GameObject[] icons = Enumerable.Range(0, FactoryCount).Select(i => Make("FabrikaIkon" + i, typeof(BoxCollider), typeof(FabrikaAc))).ToArray();
@@ -191,7 +195,9 @@ public static class Scenes
         {
             Get<Fabrika>(factories[i]).FabrikaIsmi = "Fabrika" + i;
             Get<Fabrika>(factories[i]).Ulkeler = countries;
-            Make("Fabrika" + i + " upgrade").transform.SetParent(factories[i].transform);
+            GameObject upgrade = Make("Fabrika" + i + " upgrade");
+            upgrade.transform.SetParent(factories[i].transform);
+            upgrade.SetActive(false);
             Get<FabrikaAc>(icons[i]).FabrikaNo = i;
         }
         foreach (GameObject f in fruits) Get<MeyveAlKodu>(f).MeyveIsmi = f.name;
