@@ -56,12 +56,14 @@ public static class Scenes
         ["Sirketler.Logolar"] = 24, ["Sirketler.Bir"] = 1, ["Sirketler.Iki"] = 1,
     };
 
-    // Placeholder data that the inspector held, where a blank would not do: letters for the rivals' names.
+    // Placeholder data that the inspector held, where a blank would not do: letters for the rivals' names, a
+    // spokesperson's profession.
     static readonly Dictionary<string, string[]> Texts = new Dictionary<string, string[]>
     {
         ["Sirketler.Harfler"] = "ABCDEFGHIJKLMNOPRSTUVYZ".Select(ch => ch.ToString()).ToArray(),
         ["Sirketler.SesliHarfler"] = new[] { "a", "e", "i", "o", "u" },
         ["Sirketler.SessizHarfler"] = "bcdfgklmnprstvyz".Select(ch => ch.ToString()).ToArray(),
+        ["ReklamKodu.KarakterMeslegi"] = new[] { "Chef" },
     };
 
     // References that the scene leaves empty: MacOynayis pauses the clock while its Iddaa is set.
@@ -142,7 +144,7 @@ public static class Scenes
         typeof(DropdownTranslate), typeof(SaveLoadSlot), typeof(LevelLoader), typeof(MusicPlayer), typeof(Dontdestroy),
         typeof(PanelKontrol), typeof(PanellerManagement), typeof(VideoYoneticisi), typeof(GifPlayer), typeof(GA_FREE_Demo00),
         typeof(Helper), typeof(Highlited), typeof(Engeller), typeof(Destroy), typeof(OpenFactory), typeof(MouseCursor),
-        typeof(CharacterFeatures), typeof(KarakterOzellikleri), typeof(DilKodu), typeof(Ogretici),
+        typeof(CharacterFeatures), typeof(KarakterOzellikleri), typeof(DilKodu), typeof(Ogretici), typeof(MacOynayis),
     };
     static readonly Type[] Managers = typeof(GameStart).Assembly.GetTypes()
         .Where(t => typeof(MonoBehaviour).IsAssignableFrom(t) && !t.IsAbstract && !OwnObjects.Contains(t)).OrderBy(t => t.Name).ToArray();
@@ -197,10 +199,14 @@ public static class Scenes
         gs.Ulkeler = countries; gs.Fabrikalar = factories; gs.FabrikaIkonlari = icons; gs.Sirketler = rivals;
         gs.TarimGO = farms; gs.MeyveGO = fruits; gs.MainCamera = camera; gs.MainCameraC = Get<Camera>(camera);
         gs.ZTDD = Dropdown("ZTDD", "0", "1", "2", "3", "4");
+        // the quarterly report, closed until zaman opens it at a quarter's end
+        gs.AylikRapor = Make("AylikRapor");
+        gs.AylikRapor.SetActive(false);
         Get<CameraMovement>(camera).Kamera = Get<Camera>(camera);
         zaman z = Get<zaman>(hub);
         z.SirketGO = rivals[0]; z.SirketGOO = rivals[1]; z.SirketGOOO = rivals[2]; z.SirketGOOOO = rivals[3];
         z.Bankalar = banks;
+        foreach (GameObject b in banks) { Banking bk = Get<Banking>(b); bk.BorcMiktari = 10000; bk.Total = 12000; bk.GunSayisi = 365; }
         SaveLoad sl = Get<SaveLoad>(hub);
         sl.Fabrikalar = factories; sl.Sirketler = rivals; sl.BankaG = banks[0];
         Get<FruitManager>(hub).Meyveler = fruits;
@@ -208,6 +214,10 @@ public static class Scenes
         PrestijSpawn ps = Get<PrestijSpawn>(hub);
         ps.Prestiges = new[] { token };
         ps.SpawnLocations = Enumerable.Range(0, 8).Select(i => Make("SpawnLocation" + i).transform).ToArray();
+        // the betting panel, closed until FactoryInfo.IddaaAc opens it
+        GameObject betting = Make("Iddaa", typeof(MacOynayis));
+        Get<FactoryInfo>(hub).Iddaa = betting;
+        betting.SetActive(false);
     }
 
     /// <summary>Takes an object out of the scene, as a prefab asset: only its copies run.</summary>

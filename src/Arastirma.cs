@@ -363,6 +363,7 @@ public class Arastirma : MonoBehaviour {
                 Kilitler[1].SetActive(false);
                 break;
         }
+        prestijspawn.ResearchMarketing1 = ResearchMarketing1;
 
 
         // Market share is shown without decimals at 100 or above and with one decimal below, for

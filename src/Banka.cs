@@ -84,8 +84,8 @@ public class Banka : MonoBehaviour {
         BorcMiktariT.text = BorcMiktari.ToString();
         FaizT.text ="%" + Faiz.ToString();
 
-        // A slot counts as used only while it has days left; at 0 it reads as withdrawable, but
-        // the next block resets it.
+        // A slot stays in use after its days run out and reads as withdrawable until Slot1Cek or
+        // Slot2Cek pays it out.
         if(Slot1Zaman > 0)
         {
             Slot1ZamanT.text = Slot1Zaman + " days left";
@@ -94,7 +94,6 @@ public class Banka : MonoBehaviour {
         else
         {
             Slot1ZamanT.text = "WİTHDRAW";
-            Slot1 = false;
 
         }
         Slot1ParaT.text = Slot1Para + "$";
@@ -125,8 +124,7 @@ public class Banka : MonoBehaviour {
             Slot1ParaT.gameObject.SetActive(false);
             Slot1ZamanT.gameObject.SetActive(false);
             Slot1Cekilebilir.gameObject.SetActive(false);
-            // Once the days run out, slot 1 loses its money and days in the same frame, so a
-            // payout at 0 days must happen before this runs.
+            // Once slot 1 is paid out, it loses its money and days.
             Slot1Para = 0;
             Slot1Zaman = 0;
        }
@@ -150,7 +148,6 @@ public class Banka : MonoBehaviour {
         }
         else
         {
-            Slot2 = false;
             Slot2ZamanT.text = "WİTHDRAW";
         }
         Slot2ParaT.text = Slot2Para + "$";

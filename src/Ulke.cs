@@ -416,7 +416,7 @@ public class Ulke : MonoBehaviour
 				}
 				if (this.rk.ReklamTuruDD.value == 1)
 				{
-					this.Popularite += UnityEngine.Random.Range((float)this.GunBoyuPara * (((float)this.rk.ReklamKalitesi - 30f) / 50f) / 1.3f, (float)this.GunBoyuPara * ((float)this.rk.ReklamKalitesi / 100f) * 1.5f) * 2.5f / (float)this.NufusInt * 10f * ((140f - this.Popularite) / 100f);
+					this.Popularite += UnityEngine.Random.Range((float)this.GunBoyuPara * (((float)this.rk.ReklamKalitesi - 30f) / 50f) / 1.3f, (float)this.GunBoyuPara * ((float)this.rk.ReklamKalitesi / 100f) * 1.5f) * 2.5f / this.Nufus * 10f * ((140f - this.Popularite) / 100f);
 				}
 				// On the last paid day, auto-renewal restarts the campaign for 1*7+1 = 8 days, and
 				// the decrement below leaves 7.
