@@ -159,6 +159,7 @@ public class MarketingTests
         Day();
         Assert.Equal(364, bank.GunSayisi);
         Play.Run("Banka1/Banking.GunSayisi = 1");
+        bank.Banka.SetActive(false);
         Day();
         Assert.Equal(0, bank.GunSayisi);
         Play.Run("Company.Hizlandir");
