@@ -56,12 +56,14 @@ public static class Scenes
         ["Sirketler.Logolar"] = 24, ["Sirketler.Bir"] = 1, ["Sirketler.Iki"] = 1,
     };
 
-    // Placeholder data that the inspector held, where a blank would not do: letters for the rivals' names.
+    // Placeholder data that the inspector held, where a blank would not do: letters for the rivals' names, a
+    // spokesperson's profession.
     static readonly Dictionary<string, string[]> Texts = new Dictionary<string, string[]>
     {
         ["Sirketler.Harfler"] = "ABCDEFGHIJKLMNOPRSTUVYZ".Select(ch => ch.ToString()).ToArray(),
         ["Sirketler.SesliHarfler"] = new[] { "a", "e", "i", "o", "u" },
         ["Sirketler.SessizHarfler"] = "bcdfgklmnprstvyz".Select(ch => ch.ToString()).ToArray(),
+        ["ReklamKodu.KarakterMeslegi"] = new[] { "Chef" },
     };
 
     // References that the scene leaves empty: MacOynayis pauses the clock while its Iddaa is set.
@@ -210,11 +212,12 @@ public static class Scenes
         gs.ZTDD = Dropdown("ZTDD", "0", "1", "2", "3", "4");
         // panels that the scene holds hidden: the quarterly report, and the betting panel with its MacOynayis
         gs.AylikRapor = Make("AylikRapor"); gs.AylikRapor.SetActive(false);
-        gs.IddaaP = Make("IddaaP", typeof(MacOynayis)); gs.IddaaP.SetActive(false);
+        gs.IddaaP = Get<FactoryInfo>(hub).Iddaa = Make("Iddaa", typeof(MacOynayis)); gs.IddaaP.SetActive(false);
         Get<CameraMovement>(camera).Kamera = Get<Camera>(camera);
         zaman z = Get<zaman>(hub);
         z.SirketGO = rivals[0]; z.SirketGOO = rivals[1]; z.SirketGOOO = rivals[2]; z.SirketGOOOO = rivals[3];
         z.Bankalar = banks;
+        foreach (GameObject b in banks) { Banking bk = Get<Banking>(b); bk.BorcMiktari = 10000; bk.Total = 12000; bk.GunSayisi = 365; }
         SaveLoad sl = Get<SaveLoad>(hub);
         sl.Fabrikalar = factories; sl.Sirketler = rivals; sl.BankaG = banks[0];
         Get<FruitManager>(hub).Meyveler = fruits;

@@ -66,7 +66,8 @@ public class CompanyTests
         Assert.Equal("05.01.1970", z.TarihText.text);
         Assert.Equal(0, c.ZamanHizi);
         Assert.Equal(0f, Time.timeScale);
-        Assert.Equal(400f, c.Para);
+        // day 5 sets the money to 400, then the start factory pays that day's expenses
+        Assert.Equal(400f - Play.Get<GameStart>().Fabrikalar[47].GetComponent<Fabrika>().GunlukMasraflar, c.Para);
         int weekday = z.Gun;
         Play.Run("zaman.ay = 7", "zaman.gun = 9", "Company.ZamanHizi = 5", "zaman.saat = 23", "wait 0.2", "Company.Durdur");
         Assert.Equal("09.07.1970", z.TarihText.text);
@@ -105,7 +106,7 @@ public class CompanyTests
         Play.Run("zaman.saat = 0", "zaman.ay = 3", "zaman.gun = 30", "Company.ZamanHizi = 1", "zaman.saat = 21");
         Assert.True(gs.AylikRapor.activeSelf);
         Assert.Equal(0, Play.Get<Company>().ZamanHizi);
-        Play.Run("AylıkRapor.Sales = 5000", "AylıkRapor.Maaslar = 1200", "AylıkRapor.Other = 300", "wait 0.1");
+        Play.Run("AylıkRapor.Sales = 5000", "AylıkRapor.Maaslar = 1200", "AylıkRapor.Other = 300", "AylıkRapor.FabrikaMasraflari = 0", "wait 0.1");
         Assert.Equal("Season Budget For Fizz", r.SirketIsmi.text);
         Assert.Equal("$5000", r.SalesText.text);
         Assert.Equal("$3500", r.TotalText.text);
