@@ -176,7 +176,7 @@ public static class Scenes
         {
             Ulke u = Get<Ulke>(countries[i]);
             u.UlkeIsmi = "Ulke" + i;
-            u.Nufus = 10000000;
+            u.Nufus = 10;
             u.X = tasks;
             u.Sirketler = rivals;
             u.Fabrikalar = factories;

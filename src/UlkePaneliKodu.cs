@@ -165,7 +165,7 @@ public class UlkePaneliKodu : MonoBehaviour
             // thousands; e.g. 2,500,000 of 20,000,000 shows as "2.5M/20M".
             if(GS.Ulkeler[Value].GetComponent<Ulke>().MaksimumSise >= 10000000)
             {
-                DepoText.text = (GS.Ulkeler[Value].GetComponent<Ulke>().MevcutSise/1000000).ToString("F1") + "M/" + (GS.Ulkeler[Value].GetComponent<Ulke>().MaksimumSise / 1000000).ToString("F0") + "M";
+                DepoText.text = (GS.Ulkeler[Value].GetComponent<Ulke>().MevcutSise/1000000f).ToString("F1") + "M/" + (GS.Ulkeler[Value].GetComponent<Ulke>().MaksimumSise / 1000000).ToString("F0") + "M";
             }
             else
             {
