@@ -9,6 +9,12 @@ public class CountryTests
 {
     static Ulke U(int i) { return Play.Get<Ulke>("Ulke" + i); }
 
+    /// <summary>The money, less what the factories' own daily expenses have taken since the start.</summary>
+    static float Para()
+    {
+        return Play.Get<Company>().Para + System.Linq.Enumerable.Sum(Play.Get<GameStart>().Fabrikalar, f => f.GetComponent<Fabrika>().ToplamMaliyet);
+    }
+
     /// <summary>A new game past its opening days, at full speed, early in a day (a day is 2 s).</summary>
     static GameStart Game()
     {
@@ -51,7 +57,7 @@ public class CountryTests
         UlkePaneliKodu upk = SellingIn7();
         Ulke u = U(7);
         Assert.Equal("3K/400K", upk.DepoText.text);
-        float para = Play.Get<Company>().Para;
+        float para = Para();
         Play.Run("UlkePaneliKodu.SiseSayisiGir = 1000", "UlkePaneliKodu.IcecekSat", "UlkePaneliKodu.Autosell = true", "UlkePaneliKodu.AutosellDegisince");
         Assert.True(u.YoldaMi);
         Assert.Equal(1000, u.SatilanMiktar);
@@ -62,7 +68,7 @@ public class CountryTests
         Assert.StartsWith("%5", upk.DolacakText.text);
         Play.Run("wait 1.1");
         Assert.False(u.YoldaMi);
-        Assert.Equal(para + price * 1000, Play.Get<Company>().Para, 2);
+        Assert.Equal(para + price * 1000, Para(), 2);
         Assert.Equal((int)(price * 1000), Play.Get<AylıkRapor>().Sales);
         Assert.Equal(49000, u.UlkeninTalebi);
         Assert.StartsWith("49.0K", upk.Talep.text);
@@ -173,13 +179,13 @@ public class CountryTests
         Play.Run("Fabrika3/Fabrika.FabrikaSeviyesi = 1", "Fabrika3/Fabrika.DepoIcecekSayisi = 600", "Fabrika47/Fabrika.DepoIcecekSayisi = 1000", "zaman.saat = 0");
         u.MevcutSise = 2000;
         u.SatilanMiktar = 1500; u.SatilanFiyat = 0.05f;
-        float para = Play.Get<Company>().Para;
+        float para = Para();
         Play.Run("Ulke7/Ulke.Autosell = true", "Ulke7/Ulke.Autosell = false");
         Assert.Equal(0, Play.Get<Fabrika>("Fabrika3").DepoIcecekSayisi);
         Assert.Equal(100, Play.Get<Fabrika>("Fabrika47").DepoIcecekSayisi);
         Play.Run("Fabrika47/Fabrika.DepoIcecekSayisi = 0", "wait 2.1");
         Assert.False(u.YoldaMi);
-        Assert.Equal(para + 75, Play.Get<Company>().Para, 2);
+        Assert.Equal(para + 75, Para(), 2);
         Assert.Equal(75, Play.Get<AylıkRapor>().Sales);
     }
 

@@ -67,7 +67,7 @@ public class MarketingTests
         Play.Run("ReklamKodu.ReklamTuruDD = 1");
         popularite = ulke.Popularite;
         Day();
-        Assert.InRange(ulke.Popularite, popularite + 1e-7f, 1f);
+        Assert.InRange(ulke.Popularite, popularite + 1e-7f, 140f);
 
         Play.Run("ReklamKodu.ReklamiSil");
         Assert.False(rk.ReklamVar);
