@@ -54,6 +54,7 @@ public static class Scenes
         ["IcecekUretme.StickerImages"] = 13, ["IcecekUretme.StickerRenkler"] = 13, ["IcecekUretme.MaviKirmizi"] = 2,
         ["IcecekUretme.Maddeler"] = 3, ["IcecekUretme.Eksilikler"] = 3, ["Character.Upgradeler"] = 3,
         ["Sirketler.Logolar"] = 24, ["Sirketler.Bir"] = 1, ["Sirketler.Iki"] = 1,
+        ["DilKodu.OyunBaslangic"] = 9, ["Diller.Textler"] = 1,
     };
 
     // Placeholder data that the inspector held, where a blank would not do: letters for the rivals' names.
@@ -62,6 +63,9 @@ public static class Scenes
         ["Sirketler.Harfler"] = "ABCDEFGHIJKLMNOPRSTUVYZ".Select(ch => ch.ToString()).ToArray(),
         ["Sirketler.SesliHarfler"] = new[] { "a", "e", "i", "o", "u" },
         ["Sirketler.SessizHarfler"] = "bcdfgklmnprstvyz".Select(ch => ch.ToString()).ToArray(),
+        ["Diller.IngilizceYazilar"] = new[] { "Start" }, ["Diller.TurkceYazilar"] = new[] { "Başla" },
+        ["Diller.AlmancaYazilar"] = new[] { "Starten" }, ["Diller.FransizcaYazilar"] = new[] { "Commencer" },
+        ["DropdownTranslate.ValueNamesEnglish"] = new[] { "Easy", "Hard" }, ["DropdownTranslate.ValueNamesTurkish"] = new[] { "Kolay", "Zor" },
     };
 
     // References that the scene leaves empty: MacOynayis pauses the clock while its Iddaa is set.
@@ -114,6 +118,7 @@ public static class Scenes
         Make("LevelLoader", typeof(LevelLoader));
         Get<LevelLoader>(GameObject.Find("LevelLoader")).DilDrop = Dropdown("DilDrop", LanguageNames);
         Get<LevelLoader>(GameObject.Find("LevelLoader")).Muzik = Get<AudioSource>(music);
+        Get<MusicPlayer>(music).MpPlayer = Get<AudioSource>(music);
         for (int i = 1; i <= 3; i++) Get<SaveLoadSlot>(Make("Slot" + i, typeof(SaveLoadSlot))).Value = i;
     }
 
@@ -123,8 +128,11 @@ public static class Scenes
         GameObject videos = Make("PanellerManagement", typeof(PanellerManagement));
         PanellerManagement pm = Get<PanellerManagement>(videos);
         pm.Videolar = Enumerable.Range(0, 3).Select(i => Make("Video" + i, typeof(MovieTexturePlayer))).ToArray();
+        pm.Kirmizi = new Color(1, 0, 0); pm.Beyaz = Color.white;
         Make("VideoYoneticisi", typeof(VideoYoneticisi));
         Get<VideoYoneticisi>(GameObject.Find("VideoYoneticisi")).Clones = Enumerable.Range(0, 3).Select(i => Asset(Make("Clone" + i))).ToArray();
+        Get<VideoYoneticisi>(GameObject.Find("VideoYoneticisi")).Kirmizi = new Color(1, 0, 0);
+        Get<VideoYoneticisi>(GameObject.Find("VideoYoneticisi")).Beyaz = Color.white;
         Make("GifPlayer", typeof(GifPlayer));
     }
 
@@ -142,7 +150,7 @@ public static class Scenes
         typeof(DropdownTranslate), typeof(SaveLoadSlot), typeof(LevelLoader), typeof(MusicPlayer), typeof(Dontdestroy),
         typeof(PanelKontrol), typeof(PanellerManagement), typeof(VideoYoneticisi), typeof(GifPlayer), typeof(GA_FREE_Demo00),
         typeof(Helper), typeof(Highlited), typeof(Engeller), typeof(Destroy), typeof(OpenFactory), typeof(MouseCursor),
-        typeof(CharacterFeatures), typeof(KarakterOzellikleri), typeof(DilKodu), typeof(Ogretici),
+        typeof(CharacterFeatures), typeof(KarakterOzellikleri), typeof(DilKodu), typeof(Ogretici), typeof(MacOynayis),
     };
     static readonly Type[] Managers = typeof(GameStart).Assembly.GetTypes()
         .Where(t => typeof(MonoBehaviour).IsAssignableFrom(t) && !t.IsAbstract && !OwnObjects.Contains(t)).OrderBy(t => t.Name).ToArray();
@@ -154,6 +162,9 @@ public static class Scenes
         hub = Make("Olaylar", Managers);
         GameObject demo = Make("Demo", typeof(Diller));
         Get<Diller>(demo).DilDD = Dropdown("DilDD", LanguageNames);
+        GameObject translated = Dropdown("DropdownTranslate", "Easy", "Hard").gameObject;
+        translated.AddComponent<DropdownTranslate>().Sayi = 2;
+        Get<Diller>(demo).Dropdownlar = new[] { translated };
         GameObject camera = Make("Main Camera", typeof(Camera), typeof(CameraMovement));
         GameObject tasks = Make("Görevler", typeof(AnimGorev), typeof(Animator));
 
@@ -197,10 +208,15 @@ public static class Scenes
         gs.Ulkeler = countries; gs.Fabrikalar = factories; gs.FabrikaIkonlari = icons; gs.Sirketler = rivals;
         gs.TarimGO = farms; gs.MeyveGO = fruits; gs.MainCamera = camera; gs.MainCameraC = Get<Camera>(camera);
         gs.ZTDD = Dropdown("ZTDD", "0", "1", "2", "3", "4");
+        gs.IddaaP = Make("IddaaP", typeof(MacOynayis)); // the betting panel, closed until opened
+        gs.IddaaP.SetActive(false);
+        gs.AylikRapor = Make("AylikRapor"); // the quarterly report, closed until a quarter ends
+        gs.AylikRapor.SetActive(false);
         Get<CameraMovement>(camera).Kamera = Get<Camera>(camera);
         zaman z = Get<zaman>(hub);
         z.SirketGO = rivals[0]; z.SirketGOO = rivals[1]; z.SirketGOOO = rivals[2]; z.SirketGOOOO = rivals[3];
         z.Bankalar = banks;
+        z.OtomatikKaydetToggle = Get<OyunuDurdur>(hub).AutoSave = Make("AutoSave", typeof(Toggle)).GetComponent<Toggle>();
         SaveLoad sl = Get<SaveLoad>(hub);
         sl.Fabrikalar = factories; sl.Sirketler = rivals; sl.BankaG = banks[0];
         Get<FruitManager>(hub).Meyveler = fruits;

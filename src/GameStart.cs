@@ -183,7 +183,7 @@ public class GameStart : MonoBehaviour {
             BS.Mission15();
         }
 
-        if (PlayerPrefs.GetInt("Yil") == 0)
+        if (PlayerPrefs.GetInt("Yil1") == 0 && PlayerPrefs.GetInt("Yil2") == 0 && PlayerPrefs.GetInt("Yil3") == 0)
         {
             LoadButton.interactable = false;
         }

@@ -40,9 +40,9 @@ public class LevelLoader : MonoBehaviour
         int İlkKaydımT = PlayerPrefs.GetInt("SaveLoadBool1", 0);
         MuzikSlider.maxValue = 1;
         DilDrop.value = PlayerPrefs.GetInt("Dil");
-        // Saved volumes are restored only once the "Yıl" key is non-zero; until then the sliders
+        // Saved volumes are restored only once a slot's "Yil" key is non-zero; until then the sliders
         // keep their scene values.
-        if (PlayerPrefs.GetInt("Yıl")!= 0)
+        if (PlayerPrefs.GetInt("Yil1") != 0 || PlayerPrefs.GetInt("Yil2") != 0 || PlayerPrefs.GetInt("Yil3") != 0)
         {
             MuzikSlider.value = PlayerPrefs.GetFloat("Müzik");
             AudioSlider.value = PlayerPrefs.GetFloat("Ses");

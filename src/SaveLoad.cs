@@ -228,7 +228,7 @@ public class SaveLoad : MonoBehaviour {
         PlayerPrefs.SetInt("Tat" + a, (icecek.IcecekTadi));
         PlayerPrefs.SetInt("Kafein" + a, (icecek.KafeindenGelen));
         PlayerPrefs.SetInt("Koruyucu" + a, (icecek.KoruyucudanGelen));
-        PlayerPrefs.SetFloat("Tatlandırıcı" + a, (icecek.TatlandiricidanGelen));
+        PlayerPrefs.SetInt("Tatlandırıcı" + a, (icecek.TatlandiricidanGelen));
         PlayerPrefs.SetInt("AçılıSayfa" + a, (icecek.AcilanSayfa));
         PlayerPrefs.SetString("IcecekIsmi" + a, (icecek.NamesI[0].text));
         PlayerPrefs.SetString("IcecekIsmi2" + a, (icecek.NamesI[1].text));
@@ -329,7 +329,7 @@ public class SaveLoad : MonoBehaviour {
         ZamanKodu.gun = PlayerPrefs.GetInt("Gün" + a);
         ZamanKodu.ay = PlayerPrefs.GetInt("Ay" + a);
         ZamanKodu.yil = PlayerPrefs.GetInt("Yil" + a);
-        ZamanKodu.hafta = PlayerPrefs.GetInt("Hafta" + a);
+        ZamanKodu.hafta = PlayerPrefs.GetFloat("Hafta" + a);
         ZamanKodu.mevsim = PlayerPrefs.GetInt("Mevsim" + a);
         AR.ReklamMasraflari = PlayerPrefs.GetInt("ReklamMasrafları" + a); 
         AR.FabrikaMasraflari = PlayerPrefs.GetFloat("FabrikaMasrafları" + a);
@@ -393,12 +393,12 @@ public class SaveLoad : MonoBehaviour {
         ZamanKodu.ay = PlayerPrefs.GetInt("Ay" + a);
         ZamanKodu.yil = PlayerPrefs.GetInt("Yil" + a);
         ZamanKodu.mevsim = PlayerPrefs.GetInt("Mevsim" + a);
-        ZamanKodu.hafta = PlayerPrefs.GetInt("Hafta" + a);
+        ZamanKodu.hafta = PlayerPrefs.GetFloat("Hafta" + a);
         // Working hours are restored through the input field's text and not into calismasaati
         // directly. The number is shown as a string, for example 8 becomes "8".
         FabrikaGenelKod.calismasaatigir.text = PlayerPrefs.GetInt("CalismaSüresi" + a).ToString();
         FabrikaGenelKod.maas = PlayerPrefs.GetInt("Maaş" + a);
-        FabrikaGenelKod.MutlulukDiger = PlayerPrefs.GetInt("MutlulukDiğer" + a);
+        FabrikaGenelKod.MutlulukDiger = PlayerPrefs.GetFloat("MutlulukDiğer" + a);
         FabrikaGenelKod.workloadt = PlayerPrefs.GetInt("Workload" + a);
         Depo.LimonKG = PlayerPrefs.GetInt("LimonKG" + a);
         Depo.LimonAroma = PlayerPrefs.GetInt("LimonAroma" + a);
@@ -408,8 +408,8 @@ public class SaveLoad : MonoBehaviour {
         Depo.GreyfurtAroma = (PlayerPrefs.GetInt("GreyfurtAroma" + a));
         Depo.AnanasKG = (PlayerPrefs.GetInt("AnanasKG" + a));
         Depo.AnanasAroma = (PlayerPrefs.GetInt("AnanasAroma" + a));
-        Depo.BogurtlenKG = (PlayerPrefs.GetInt("BoğürtlenKG" + a));
-        Depo.BogurtlenAroma = (PlayerPrefs.GetInt("BoğürtlenAroma" + a));
+        Depo.BogurtlenKG = (PlayerPrefs.GetInt("BöğürtlenKG" + a));
+        Depo.BogurtlenAroma = (PlayerPrefs.GetInt("BöğürtlenAroma" + a));
         Depo.CilekKG = (PlayerPrefs.GetInt("ÇilekKG" + a));
         Depo.CilekAroma = (PlayerPrefs.GetInt("ÇilekAroma" + a));
         Depo.KirazKG = (PlayerPrefs.GetInt("KirazKG" + a));
