@@ -54,6 +54,7 @@ public static class Scenes
         ["IcecekUretme.StickerImages"] = 13, ["IcecekUretme.StickerRenkler"] = 13, ["IcecekUretme.MaviKirmizi"] = 2,
         ["IcecekUretme.Eksilikler"] = 3, ["Character.Upgradeler"] = 3,
         ["Sirketler.Logolar"] = 24, ["Sirketler.Bir"] = 1, ["Sirketler.Iki"] = 1,
+        ["DilKodu.OyunBaslangic"] = 9, ["Diller.Textler"] = 1,
     };
 
     // Placeholder data that the inspector held, where a blank would not do: letters for the rivals' names, a
@@ -64,6 +65,9 @@ public static class Scenes
         ["Sirketler.SesliHarfler"] = new[] { "a", "e", "i", "o", "u" },
         ["Sirketler.SessizHarfler"] = "bcdfgklmnprstvyz".Select(ch => ch.ToString()).ToArray(),
         ["ReklamKodu.KarakterMeslegi"] = new[] { "Chef" },
+        ["Diller.IngilizceYazilar"] = new[] { "Start" }, ["Diller.TurkceYazilar"] = new[] { "Başla" },
+        ["Diller.AlmancaYazilar"] = new[] { "Starten" }, ["Diller.FransizcaYazilar"] = new[] { "Commencer" },
+        ["DropdownTranslate.ValueNamesEnglish"] = new[] { "Easy", "Hard" }, ["DropdownTranslate.ValueNamesTurkish"] = new[] { "Kolay", "Zor" },
     };
 
     // References that the scene leaves empty: MacOynayis pauses the clock while its Iddaa is set.
@@ -116,6 +120,7 @@ public static class Scenes
         Make("LevelLoader", typeof(LevelLoader));
         Get<LevelLoader>(GameObject.Find("LevelLoader")).DilDrop = Dropdown("DilDrop", LanguageNames);
         Get<LevelLoader>(GameObject.Find("LevelLoader")).Muzik = Get<AudioSource>(music);
+        Get<MusicPlayer>(music).MpPlayer = Get<AudioSource>(music);
         for (int i = 1; i <= 3; i++) Get<SaveLoadSlot>(Make("Slot" + i, typeof(SaveLoadSlot))).Value = i;
     }
 
@@ -125,8 +130,11 @@ public static class Scenes
         GameObject videos = Make("PanellerManagement", typeof(PanellerManagement));
         PanellerManagement pm = Get<PanellerManagement>(videos);
         pm.Videolar = Enumerable.Range(0, 3).Select(i => Make("Video" + i, typeof(MovieTexturePlayer))).ToArray();
+        pm.Kirmizi = new Color(1, 0, 0); pm.Beyaz = Color.white;
         Make("VideoYoneticisi", typeof(VideoYoneticisi));
         Get<VideoYoneticisi>(GameObject.Find("VideoYoneticisi")).Clones = Enumerable.Range(0, 3).Select(i => Asset(Make("Clone" + i))).ToArray();
+        Get<VideoYoneticisi>(GameObject.Find("VideoYoneticisi")).Kirmizi = new Color(1, 0, 0);
+        Get<VideoYoneticisi>(GameObject.Find("VideoYoneticisi")).Beyaz = Color.white;
         Make("GifPlayer", typeof(GifPlayer));
     }
 
@@ -158,6 +166,9 @@ public static class Scenes
         hub = Make("Olaylar", Managers);
         GameObject demo = Make("Demo", typeof(Diller));
         Get<Diller>(demo).DilDD = Dropdown("DilDD", LanguageNames);
+        GameObject translated = Dropdown("DropdownTranslate", "Easy", "Hard").gameObject;
+        translated.AddComponent<DropdownTranslate>().Sayi = 2;
+        Get<Diller>(demo).Dropdownlar = new[] { translated };
         GameObject tasks = Make("Görevler", typeof(AnimGorev), typeof(Animator));
 
         GameObject[] rivals = Enumerable.Range(1, 4).Select(i => Make("Şirket" + i, typeof(Sirketler))).ToArray();
@@ -218,6 +229,7 @@ public static class Scenes
         z.SirketGO = rivals[0]; z.SirketGOO = rivals[1]; z.SirketGOOO = rivals[2]; z.SirketGOOOO = rivals[3];
         z.Bankalar = banks;
         foreach (GameObject b in banks) { Banking bk = Get<Banking>(b); bk.BorcMiktari = 10000; bk.Total = 12000; bk.GunSayisi = 365; }
+        z.OtomatikKaydetToggle = Get<OyunuDurdur>(hub).AutoSave = Make("AutoSave", typeof(Toggle)).GetComponent<Toggle>();
         SaveLoad sl = Get<SaveLoad>(hub);
         sl.Fabrikalar = factories; sl.Sirketler = rivals; sl.BankaG = banks[0];
         Get<FruitManager>(hub).Meyveler = fruits;
