@@ -159,6 +159,19 @@ public static class Scenes
 
     public const int CountryCount = 32, FactoryCount = 61;
 
+    // Each factory stands in one country: the start factory that GameStart.OyunaBasla gives a flag is in
+    // that flag's country (country index: factory), any other factory in country (index mod 32).
+    static readonly Dictionary<int, int> StartFactories = new Dictionary<int, int>
+    {
+        [0] = 1, [1] = 4, [2] = 5, [4] = 7, [5] = 6, [6] = 32, [7] = 46, [8] = 45, [9] = 14, [10] = 24, [11] = 8, [12] = 10,
+        [13] = 9, [14] = 18, [15] = 44, [16] = 43, [17] = 39, [18] = 15, [19] = 16, [20] = 21, [21] = 27, [22] = 25,
+        [23] = 28, [24] = 31, [29] = 47, [30] = 58, [31] = 60,
+    };
+    public static int CountryOf(int factory)
+    {
+        return StartFactories.Where(kv => kv.Value == factory).Select(kv => kv.Key).DefaultIfEmpty(factory % CountryCount).First();
+    }
+
     static void BuildGame()
     {
         // the camera heads the scene, so its CameraMovement starts before GameStart.Start switches it off
@@ -199,7 +212,7 @@ public static class Scenes
             u.Nufus = 10;
             u.X = tasks;
             u.Sirketler = rivals;
-            u.Fabrikalar = factories;
+            u.Fabrikalar = factories.Where((f, n) => CountryOf(n) == i).ToArray();
             GameObject marker = Make("UlkeMarker" + i, typeof(BoxCollider), typeof(UlkePaneliAc));
             Get<UlkePaneliAc>(marker).Ulke = countries[i];
             Get<Tarim>(farms[i]).TarimGO = farms[i];
@@ -207,7 +220,7 @@ public static class Scenes
         for (int i = 0; i < FactoryCount; i++)
         {
             Get<Fabrika>(factories[i]).FabrikaIsmi = "Fabrika" + i;
-            Get<Fabrika>(factories[i]).Ulkeler = countries;
+            Get<Fabrika>(factories[i]).Ulkeler = new[] { countries[CountryOf(i)] };
             GameObject upgrade = Make("Fabrika" + i + " upgrade");
             upgrade.transform.SetParent(factories[i].transform);
             upgrade.SetActive(false);

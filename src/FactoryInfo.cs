@@ -295,10 +295,6 @@ public class FactoryInfo : MonoBehaviour
 			this.AG.LevelAl();
 			this.BS.Mission6();
 		}
-		else
-		{
-			this.BS.Mission6();
-		}
 		// Keeps the wage at 1000 or more even if another script lowers it; MaasAyarlaIF applies
 		// the same floor plus a 2500 cap.
 		if (this.maas < 1000)

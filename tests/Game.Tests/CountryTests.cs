@@ -23,13 +23,13 @@ public class CountryTests
         return gs;
     }
 
-    /// <summary>The panel of country 7 open, a drink with taste, prestige and demand there, 3000 bottles in the start factory (47).</summary>
-    static UlkePaneliKodu SellingIn7()
+    /// <summary>The panel of the start country (29, USA) open, a drink with taste, prestige and demand there, 3000 bottles in its start factory (47).</summary>
+    static UlkePaneliKodu SellingInUsa()
     {
         Game();
-        Play.Run("click UlkeMarker7", "GameStart.UlkeAcmayiAc", "GameStart.UlkeAc 0", "IcecekUretimi.IcecekTadi = 80",
-            "Ulke7/Ulke.Prestij = 50", "Ulke7/Ulke.UlkeninTalebi = 50000", "Fabrika47/Fabrika.DepoIcecekSayisi = 3000",
-            "Ulke7/Ulke.DepoHesaplama", "zaman.saat = 0");
+        Play.Run("click UlkeMarker29", "GameStart.UlkeAcmayiAc", "GameStart.UlkeAc 0", "IcecekUretimi.IcecekTadi = 80",
+            "Ulke29/Ulke.Prestij = 50", "Ulke29/Ulke.UlkeninTalebi = 50000", "Fabrika47/Fabrika.DepoIcecekSayisi = 3000",
+            "Ulke29/Ulke.DepoHesaplama", "zaman.saat = 0");
         return Play.Get<UlkePaneliKodu>();
     }
 
@@ -54,8 +54,8 @@ public class CountryTests
     [Fact]
     public void ASaleLeavesTheFactoryStockAndPaysOnArrival()
     {
-        UlkePaneliKodu upk = SellingIn7();
-        Ulke u = U(7);
+        UlkePaneliKodu upk = SellingInUsa();
+        Ulke u = U(29);
         Assert.Equal("3K/400K", upk.DepoText.text);
         float para = Para();
         Play.Run("UlkePaneliKodu.SiseSayisiGir = 1000", "UlkePaneliKodu.IcecekSat", "UlkePaneliKodu.Autosell = true", "UlkePaneliKodu.AutosellDegisince");
@@ -152,15 +152,15 @@ public class CountryTests
     [Fact]
     public void AShipmentStartsOnlyWithOver99BottlesWithinDemandStockAndDrinkValue()
     {
-        SellingIn7();
-        Ulke u = U(7);
+        SellingInUsa();
+        Ulke u = U(29);
         Func<int, float, bool> starts = (count, extra) =>
         {
-            Play.Run("zaman.saat = 0", "Ulke7/Ulke.Autosell = false");
+            Play.Run("zaman.saat = 0", "Ulke29/Ulke.Autosell = false");
             u.YoldaMi = false;
             u.SatilanMiktar = count;
             u.SatilanFiyat = u.DrinkValue + extra;
-            Play.Run("Ulke7/Ulke.Autosell = true");
+            Play.Run("Ulke29/Ulke.Autosell = true");
             return u.YoldaMi;
         };
         Assert.False(starts(99, -0.01f));
@@ -174,14 +174,14 @@ public class CountryTests
     [Fact]
     public void AShipmentDrainsFactoriesInOrderAndIsPaidInFullEvenWhenShort()
     {
-        SellingIn7();
-        Ulke u = U(7);
-        Play.Run("Fabrika3/Fabrika.FabrikaSeviyesi = 1", "Fabrika3/Fabrika.DepoIcecekSayisi = 600", "Fabrika47/Fabrika.DepoIcecekSayisi = 1000", "zaman.saat = 0");
+        SellingInUsa();
+        Ulke u = U(29);
+        Play.Run("Fabrika29/Fabrika.FabrikaSeviyesi = 1", "Fabrika29/Fabrika.DepoIcecekSayisi = 600", "Fabrika47/Fabrika.DepoIcecekSayisi = 1000", "zaman.saat = 0");
         u.MevcutSise = 2000;
         u.SatilanMiktar = 1500; u.SatilanFiyat = 0.05f;
         float para = Para();
-        Play.Run("Ulke7/Ulke.Autosell = true", "Ulke7/Ulke.Autosell = false");
-        Assert.Equal(0, Play.Get<Fabrika>("Fabrika3").DepoIcecekSayisi);
+        Play.Run("Ulke29/Ulke.Autosell = true", "Ulke29/Ulke.Autosell = false");
+        Assert.Equal(0, Play.Get<Fabrika>("Fabrika29").DepoIcecekSayisi);
         Assert.Equal(100, Play.Get<Fabrika>("Fabrika47").DepoIcecekSayisi);
         Play.Run("Fabrika47/Fabrika.DepoIcecekSayisi = 0", "wait 2.1");
         Assert.False(u.YoldaMi);
@@ -214,8 +214,8 @@ public class CountryTests
     [Fact]
     public void ADiscountShowsNinetyPercentAndSellsAtSeventyFivePercentOfTheDrinkValue()
     {
-        UlkePaneliKodu upk = SellingIn7();
-        Ulke u = U(7);
+        UlkePaneliKodu upk = SellingInUsa();
+        Ulke u = U(29);
         Assert.Equal((u.DrinkValue - 0.01f).ToString("F2"), upk.SiseFiyatiGir.text);
         Play.Run("Arastirma.PazarlamaArastirmaSeviyesi = 2", "UlkePaneliKodu.AutoSellToggle = true", "UlkePaneliKodu.DiscountDegisince", "wait 0.02");
         Assert.True(u.IndirimVarMi);
@@ -226,8 +226,8 @@ public class CountryTests
     [Fact]
     public void TheStorageTextShowsMillionsWithOneDecimalFromTenMillion()
     {
-        UlkePaneliKodu upk = SellingIn7();
-        Ulke u = U(7);
+        UlkePaneliKodu upk = SellingInUsa();
+        Ulke u = U(29);
         u.MevcutSise = 2500000; u.MaksimumSise = 20000000;
         Play.Run("wait 0.02");
         Assert.Equal("2.5M/20M", upk.DepoText.text);

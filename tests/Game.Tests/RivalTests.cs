@@ -103,8 +103,10 @@ public class RivalTests
         AnimGorev ag = Play.Get<AnimGorev>("Görevler");
         Play.Run("AnimGorev.Level = 5", "Fabrika47/Fabrika.IsciSayisi = 3", "Company.SirketDegeri = 2000000000", "wait 0.1");
         Assert.Equal(5, ag.Level);                 // mission 6 (workers) and 16 (value) wait for their levels
+        Assert.DoesNotContain("Mission_6", SteamUserStats.Stored);
         Play.Run("AnimGorev.Level = 6", "wait 0.1");
         Assert.Equal(7, ag.Level);
+        Assert.Contains("Mission_6", SteamUserStats.Stored);
         Assert.Equal("Mission 7", ag.LevelText.text);
     }
 
