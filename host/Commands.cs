@@ -73,7 +73,7 @@ public static class Commands
             EngineLoop.Frame();
             return;
         }
-        if (rest.Length == 0 && !line.Contains('('))
+        if (rest.Length == 0)
         {
             (Component c, string member) = Target(words[0]);
             MethodInfo handler = c.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).FirstOrDefault(m => m.Name == member);
