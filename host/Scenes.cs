@@ -70,9 +70,6 @@ public static class Scenes
         ["DropdownTranslate.ValueNamesEnglish"] = new[] { "Easy", "Hard" }, ["DropdownTranslate.ValueNamesTurkish"] = new[] { "Kolay", "Zor" },
     };
 
-    // References that the scene leaves empty: MacOynayis pauses the clock while its Iddaa is set.
-    static readonly string[] Unset = { "MacOynayis.Iddaa" };
-
     static GameObject hub;
 
     /// <summary>Builds the scene with that build index; false when this build has none.</summary>
@@ -117,9 +114,9 @@ public static class Scenes
     {
         hub = Make("Olaylar");
         GameObject music = Make("Müzik", typeof(AudioSource), typeof(MusicPlayer), typeof(Dontdestroy));
-        Make("LevelLoader", typeof(LevelLoader));
-        Get<LevelLoader>(GameObject.Find("LevelLoader")).DilDrop = Dropdown("DilDrop", LanguageNames);
-        Get<LevelLoader>(GameObject.Find("LevelLoader")).Muzik = Get<AudioSource>(music);
+        LevelLoader loader = Get<LevelLoader>(Make("LevelLoader", typeof(LevelLoader)));
+        loader.DilDrop = Dropdown("DilDrop", LanguageNames);
+        loader.Muzik = Get<AudioSource>(music);
         Get<MusicPlayer>(music).MpPlayer = Get<AudioSource>(music);
         for (int i = 1; i <= 3; i++) Get<SaveLoadSlot>(Make("Slot" + i, typeof(SaveLoadSlot))).Value = i;
     }
@@ -131,10 +128,9 @@ public static class Scenes
         PanellerManagement pm = Get<PanellerManagement>(videos);
         pm.Videolar = Enumerable.Range(0, 3).Select(i => Make("Video" + i, typeof(MovieTexturePlayer))).ToArray();
         pm.Kirmizi = new Color(1, 0, 0); pm.Beyaz = Color.white;
-        Make("VideoYoneticisi", typeof(VideoYoneticisi));
-        Get<VideoYoneticisi>(GameObject.Find("VideoYoneticisi")).Clones = Enumerable.Range(0, 3).Select(i => Asset(Make("Clone" + i))).ToArray();
-        Get<VideoYoneticisi>(GameObject.Find("VideoYoneticisi")).Kirmizi = new Color(1, 0, 0);
-        Get<VideoYoneticisi>(GameObject.Find("VideoYoneticisi")).Beyaz = Color.white;
+        VideoYoneticisi clones = Get<VideoYoneticisi>(Make("VideoYoneticisi", typeof(VideoYoneticisi)));
+        clones.Clones = Enumerable.Range(0, 3).Select(i => Asset(Make("Clone" + i))).ToArray();
+        clones.Kirmizi = new Color(1, 0, 0); clones.Beyaz = Color.white;
         Make("GifPlayer", typeof(GifPlayer));
     }
 
@@ -298,7 +294,7 @@ public static class Scenes
         string owner = c.GetType().Name;
         foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
-            if (f.IsInitOnly || f.DeclaringType.Assembly != c.GetType().Assembly && !(c is MovieTexturePlayer) || Unset.Contains(owner + "." + f.Name)) continue;
+            if (f.IsInitOnly || f.DeclaringType.Assembly != c.GetType().Assembly && !(c is MovieTexturePlayer)) continue;
             object value = f.GetValue(c);
             Type t = f.FieldType;
             if (t.IsArray)
