@@ -4,7 +4,6 @@ namespace UnityEngine.SceneManagement
 {
     public struct Scene
     {
-        public int buildIndex;
     }
 
     public static class SceneManager

@@ -45,12 +45,6 @@ namespace UnityEngine
             EngineLoop.AwakeTree(copy);
             return copy;
         }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent)
-        {
-            GameObject copy = (GameObject)Instantiate(original, position, rotation);
-            copy.transform.SetParent(parent);
-            return copy;
-        }
     }
 
     public sealed class GameObject : Object
@@ -164,7 +158,7 @@ namespace UnityEngine
         public void StopCoroutine(Coroutine routine) { EngineLoop.coroutines.Remove(routine); }
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal readonly List<Transform> children = new List<Transform>();
         private Transform parentRef;
@@ -190,7 +184,6 @@ namespace UnityEngine
         }
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
-        public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
         internal Transform Root() { return parentRef == null ? this : parentRef.Root(); }
     }
 
@@ -303,7 +296,6 @@ namespace UnityEngine
         public static void SetInt(string key, int v) { Clear(key); ints[key] = v; }
         public static void SetFloat(string key, float v) { Clear(key); floats[key] = v; }
         public static void SetString(string key, string v) { Clear(key); strings[key] = v; }
-        public static bool HasKey(string key) { return ints.ContainsKey(key) || floats.ContainsKey(key) || strings.ContainsKey(key); }
         public static void DeleteAll() { ints.Clear(); floats.Clear(); strings.Clear(); }
         private static void Clear(string key) { ints.Remove(key); floats.Remove(key); strings.Remove(key); }
 
@@ -384,7 +376,6 @@ namespace UnityEngine
     public enum CursorMode { Auto, ForceSoftware }
     public static class Cursor
     {
-        public static bool visible = true;
         public static Texture2D texture;
         public static void SetCursor(Texture2D tex, Vector2 hotspot, CursorMode mode) { texture = tex; }
     }
@@ -552,7 +543,6 @@ namespace UnityEngine
             if (y is WaitForSeconds w) { float until = Time.time + w.seconds; c.waiting = () => Time.time >= until; }
             else if (y is WaitForSecondsRealtime r) { float until = Time.realtimeSinceStartup + r.seconds; c.waiting = () => Time.realtimeSinceStartup >= until; }
             else if (y is AsyncOperation op) c.waiting = () => op.isDone;
-            else if (y is Coroutine inner) c.waiting = () => !coroutines.Contains(inner);
             else { int frame = frameCount; c.waiting = () => frameCount > frame; }
         }
 
