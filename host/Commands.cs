@@ -65,11 +65,11 @@ public static class Commands
                     }
                 return;
         }
-        int eq = line.IndexOf(" = ", StringComparison.Ordinal);
+        int eq = line.EndsWith(" =") ? line.Length - 2 : line.IndexOf(" = ", StringComparison.Ordinal);
         if (eq > 0)
         {
             (Component c, string member) = Target(line.Substring(0, eq).Trim());
-            Set(c, member, line.Substring(eq + 3).Trim());
+            Set(c, member, line.Substring(Math.Min(eq + 3, line.Length)).Trim());
             EngineLoop.Frame();
             return;
         }
@@ -122,11 +122,16 @@ public static class Commands
             ?? throw new Exception(c.GetType().Name + " has no field " + name);
     }
 
-    /// <summary>The player types or chooses: an InputField's text, a Toggle, a Slider or Dropdown value, or a plain field.</summary>
+    /// <summary>The player types or chooses: an InputField's text, a Toggle, a Slider or Dropdown value, or a plain
+    /// field; "field[i]" is an element of an array field.</summary>
     static void Set(Component c, string member, string value)
     {
-        FieldInfo f = Field(c, member);
+        int bracket = member.IndexOf('[');
+        FieldInfo f = Field(c, bracket < 0 ? member : member.Substring(0, bracket));
         object current = f.GetValue(c);
+        Array array = bracket < 0 ? null : (Array)current;
+        int index = bracket < 0 ? 0 : int.Parse(member.Substring(bracket + 1).TrimEnd(']'));
+        if (array != null) current = array.GetValue(index);
         switch (current)
         {
             case InputField input: input.text = value; break;
@@ -134,7 +139,10 @@ public static class Commands
             case Slider slider: slider.value = Parse<float>(value); break;
             case Dropdown dropdown: dropdown.value = Parse<int>(value); break;
             case Text text: text.text = value; break;
-            default: f.SetValue(c, Convert(value, f.FieldType)); break;
+            default:
+                if (array != null) array.SetValue(Convert(value, array.GetType().GetElementType()), index);
+                else f.SetValue(c, Convert(value, f.FieldType));
+                break;
         }
     }
 

@@ -70,6 +70,22 @@ public static class Scenes
         ["DropdownTranslate.ValueNamesEnglish"] = new[] { "Easy", "Hard" }, ["DropdownTranslate.ValueNamesTurkish"] = new[] { "Kolay", "Zor" },
     };
 
+    // Panels and popups that the scene holds hidden until a script opens them.
+    static readonly HashSet<string> Hidden = new HashSet<string>((
+        "GameStart.ArastirmaP GameStart.FabrikaP GameStart.ReklamP GameStart.icecekuretmeP GameStart.icecekdetayP " +
+        "GameStart.DepoP GameStart.StaticsP GameStart.DigerSirketler GameStart.FabrikaPaneli GameStart.SaveGJ " +
+        "GameStart.Ticaret GameStart.UlkePaneliYeni GameStart.UlkeUlkeReklam GameStart.UlkePaneliYonetimi " +
+        "GameStart.TarimPanelleriObje OyunuDurdur.DurdurmaPaneli OyunuDurdur.Settings OyunuDurdur.Save OyunuDurdur.Load " +
+        "RakipSirketler.CasuslukOkey RakipSirketler.CasuslukHata FocusedCountry.FocusedSecGO FabrikaPaneli.EminMisin " +
+        "FabrikaPaneli.ChangeName EkonomikKriz.EkonomikKrizObje").Split(' '));
+
+    // Progress bars that a script fills over time: the scene holds them empty.
+    static readonly HashSet<string> Empty = new HashSet<string>(FruitNames.Select(n => "Storage." + n + "Dolacak")
+        .Concat(new[] { "MeyveAl.DolanSey", "IcecekUretimi.IcecekOlusturuluyorSlider", "IcecekUretimi.RaporOlusturuluyorImage", "NeededMaterials.Uretim" }));
+
+    // The older fruit form: one a fruit that its switch names.
+    static readonly string[] FormFruits = { "Limon", "Portakal", "Greyfurt", "Ananas", "Böğürtlen", "Çilek", "Kiraz", "Karpuz", "Elma", "Üzüm", "Şeftali", "Armut" };
+
     static GameObject hub;
 
     /// <summary>Builds the scene with that build index; false when this build has none.</summary>
@@ -148,7 +164,7 @@ public static class Scenes
         typeof(DropdownTranslate), typeof(SaveLoadSlot), typeof(LevelLoader), typeof(MusicPlayer), typeof(Dontdestroy),
         typeof(PanelKontrol), typeof(PanellerManagement), typeof(VideoYoneticisi), typeof(GifPlayer), typeof(GA_FREE_Demo00),
         typeof(Helper), typeof(Highlited), typeof(Engeller), typeof(Destroy), typeof(OpenFactory), typeof(MouseCursor),
-        typeof(CharacterFeatures), typeof(KarakterOzellikleri), typeof(DilKodu), typeof(Ogretici), typeof(MacOynayis),
+        typeof(CharacterFeatures), typeof(KarakterOzellikleri), typeof(DilKodu), typeof(Ogretici), typeof(MacOynayis), typeof(MeyveAl),
     };
     static readonly Type[] Managers = typeof(GameStart).Assembly.GetTypes()
         .Where(t => typeof(MonoBehaviour).IsAssignableFrom(t) && !t.IsAbstract && !OwnObjects.Contains(t)).OrderBy(t => t.Name).ToArray();
@@ -233,6 +249,26 @@ public static class Scenes
         // panels that the scene holds hidden: the quarterly report, and the betting panel with its MacOynayis
         gs.AylikRapor = Make("AylikRapor"); gs.AylikRapor.SetActive(false);
         gs.IddaaP = Get<FactoryInfo>(hub).Iddaa = Make("Iddaa", typeof(MacOynayis)); gs.IddaaP.SetActive(false);
+        MacOynayis mac = Get<MacOynayis>(gs.IddaaP);
+        mac.oran0 = mac.oran1 = mac.oran2 = 2; mac.ATakimiGuc = mac.BTakimiGuc = 200;
+        // the bank panel that GameStart opens is each bank's; the tutorial's steps stand under TutorialGO; the
+        // bankruptcy message and the crisis texts stand in their popups
+        gs.BankaP = Make("Olaylar.BankaP"); gs.BankaP.SetActive(false);
+        foreach (GameObject b in banks) Get<Banking>(b).Banka = gs.BankaP;
+        gs.TutorialGO = Make("Olaylar.TutorialGO");
+        Get<Tutorial>(hub).Tutorialler = Enumerable.Range(0, 13).Select(i => Inside(gs.TutorialGO, "Olaylar.Tutorialler" + i)).ToArray();
+        Company co = Get<Company>(hub);
+        co.SirketBatti = Make("Olaylar.SirketBatti"); co.SirketBatti.SetActive(false);
+        Get<Diller>(demo).Battin = Inside(co.SirketBatti, "Demo.Battin", typeof(Text)).GetComponent<Text>();
+        EkonomikKriz ek = Get<EkonomikKriz>(hub);
+        ek.EkonomikKrizObje = Make("Olaylar.EkonomikKrizObje"); ek.EkonomikKrizObje.SetActive(false);
+        ek.Baslik = Inside(ek.EkonomikKrizObje, "Olaylar.Baslik", typeof(Text)).GetComponent<Text>();
+        ek.Yazi = Inside(ek.EkonomikKrizObje, "Olaylar.Yazi", typeof(Text)).GetComponent<Text>();
+        foreach (string fruit in FormFruits)
+        {
+            MeyveAl form = Get<MeyveAl>(Make("MeyveAl" + fruit, typeof(MeyveAl)));
+            form.ArtacakSey = fruit; form.Fiyat = 2;
+        }
         Get<CameraMovement>(camera).Kamera = Get<Camera>(camera);
         zaman z = Get<zaman>(hub);
         z.SirketGO = rivals[0]; z.SirketGOO = rivals[1]; z.SirketGOOO = rivals[2]; z.SirketGOOOO = rivals[3];
@@ -262,6 +298,13 @@ public static class Scenes
     static GameObject Asset(GameObject go)
     {
         EngineLoop.ToAsset(go);
+        return go;
+    }
+
+    static GameObject Inside(GameObject parent, string name, params Type[] components)
+    {
+        GameObject go = Make(name, components);
+        go.transform.SetParent(parent.transform);
         return go;
     }
 
@@ -330,7 +373,12 @@ public static class Scenes
         string name = owner.gameObject.name + "." + field;
         if (t == typeof(string)) return "";
         if (t == typeof(GameObject))
-            return field == "Kamera" || field == "kamera" ? hub : GameObject.Find(field) ?? Make(name);
+        {
+            if (field == "Kamera" || field == "kamera") return hub;
+            GameObject go = GameObject.Find(field) ?? Make(name);
+            if (Hidden.Contains(owner.GetType().Name + "." + field)) go.SetActive(false);
+            return go;
+        }
         if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(t);
         if (typeof(Component).IsAssignableFrom(t))
         {
@@ -349,6 +397,7 @@ public static class Scenes
                 input.text = "0";
             }
             if (widget is Selectable s) s.image = go.AddComponent<Image>();
+            if (widget is Image image && Empty.Contains(owner.GetType().Name + "." + field)) image.fillAmount = 0;
             return widget;
         }
         if (typeof(UnityEngine.Object).IsAssignableFrom(t))

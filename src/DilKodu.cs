@@ -19,6 +19,7 @@ public class DilKodu : MonoBehaviour {
     }
 	
 	void Update () {
+        Dil = GameObject.Find("Demo").GetComponent<Diller>().Dil;
         switch (Dil)
         {
             case 1:

@@ -133,10 +133,10 @@ public class MacOynayis : MonoBehaviour
             Source.PlayOneShot(GolSesi);
             Atak = Random.Range(40, 50);
         }
-        // Ends the match after minute 92 and clamps Dakika so this branch repeats every frame
-        // while the match stays over.
+        // Ends the match after minute 92 and clamps Dakika, so this block runs once.
         if (Dakika > 92)
         {
+            zaman.saat = 25;
             MacBasladi = false;
             MacBitti = true;
             Ses.SetActive(false);
@@ -147,8 +147,6 @@ public class MacOynayis : MonoBehaviour
         }
         if (Dakika > 90)
         {
-            // After minute 90 the in-game hour is set to 25.
-            zaman.saat = 25;
             DakikaT.text = "FT";
         }
         else
@@ -175,6 +173,7 @@ public class MacOynayis : MonoBehaviour
     {
         MacBitti = false;
         MacBasladi = true;
+        ParaCekildi = false;
         MaciBaslatB.SetActive(false);
         KuponMiktari.enabled = false;
         TahminButonu.GetComponent<Button>().enabled = false;
@@ -237,6 +236,7 @@ public class MacOynayis : MonoBehaviour
             BTakimiGol = 0;
             MacBitti = false;
             TahminButonu.GetComponent<Button>().enabled = true;
+            KuponMiktari.enabled = true;
             ParayıCek.interactable = false;
         }
     }

@@ -40,5 +40,6 @@ public class PanelKontrol : MonoBehaviour
     public void GeriDon()
     {
         SceneManager.LoadScene(0);
+        Destroy(GameObject.Find("Müzik"));
     }
 }

@@ -29,7 +29,7 @@ public class FactoryTests
         Assert.Equal("Fabrika5", fp.FabrikaIsmiText.text);
         Assert.False(Play.Get<BoxCollider>("FabrikaIkon6").enabled);
         Assert.False(fp.LevelUp.interactable);
-        Play.Run("Arastirma.ResearchIndustrial1 = true", "FabrikaPaneli.UpgradeLevel");
+        Play.Run("Arastirma.ResearchIndustrial1 = true", "Company.Para = 0", "FabrikaPaneli.UpgradeLevel");
         Assert.True(fp.LevelUp.interactable);
         Assert.True(fp.EminMisin.activeSelf);
         Play.Run("FabrikaPaneli.Eminim", "wait 0.02");

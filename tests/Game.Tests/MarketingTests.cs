@@ -183,26 +183,39 @@ public class MarketingTests
         Paused();
         Play.Run("FactoryInfo.IddaaAc", "MacOynayis.MaciAc");
         MacOynayis mac = Play.Get<MacOynayis>("Iddaa");
-        Play.Run("MacOynayis.TahminDegistir", "MacOynayis.oran1 = 2.5", "MacOynayis.KuponMiktari = 1000");
-        Assert.Equal("BET : ES1", mac.TahminT.text);
-        Assert.Equal("2500$", mac.KazancT.text);
+        zaman z = Play.Get<zaman>();
+        // the scene's odds (2) and team strengths (200): with the tests' seed team B wins the first match
+        Play.Run("MacOynayis.TahminDegistir", "MacOynayis.TahminDegistir", "MacOynayis.KuponMiktari = 1000");
+        Assert.Equal("BET : ES2", mac.TahminT.text);
+        Assert.Equal("2000$", mac.KazancT.text);
         float para = Para;
+        int gun = z.gun;
         Play.Run("MacOynayis.MaciBaslat");
         Assert.Equal(para - 1000, Para);
-        Play.Run("MacOynayis.ATakimiGuc = 1000", "MacOynayis.Dakika = 60", "wait 13");
+        Play.Run("MacOynayis.Dakika = 60", "wait 13");
         Assert.True(mac.MacBitti);
         Assert.Equal("FT", mac.DakikaT.text);
-        Assert.True(mac.ATakimiGol > mac.BTakimiGol);
+        Assert.True(mac.ATakimiGol < mac.BTakimiGol);
         Assert.True(mac.ParayıCek.interactable);
+        // the finished match ends one game day, once, while its panel stays open
+        Play.Run("wait 1");
+        Assert.Equal(gun + 1, z.gun);
         para = Para;
         Play.Run("MacOynayis.ParayiAl");
-        Assert.Equal(para + 2500, Para);
+        Assert.Equal(para + 2000, Para);
         Assert.False(mac.ParayıCek.interactable);
 
+        // the next match takes a new stake, and its win can be collected
         Play.Run("MacOynayis.MaciDegistir");
         Assert.Equal("0-0", mac.Skor.text);
         Assert.False(mac.MacBitti);
-        Play.Run("MacOynayis.MaciKapat");
+        Assert.True(mac.KuponMiktari.enabled);
+        Play.Run("MacOynayis.KuponMiktari = 500", "MacOynayis.BTakimiGuc = 1000", "MacOynayis.MaciBaslat", "MacOynayis.Dakika = 60", "wait 13");
+        Assert.True(mac.ATakimiGol < mac.BTakimiGol);
+        Assert.True(mac.ParayıCek.interactable);
+        para = Para;
+        Play.Run("MacOynayis.ParayiAl", "MacOynayis.MaciKapat");
+        Assert.Equal(para + 1000, Para);
         Assert.False(mac.gameObject.activeSelf);
         Assert.True(Play.Get<GameStart>().gameObject.activeSelf);
     }

@@ -85,6 +85,9 @@ public class MenuSaveTests
     public void MusicIsKeptAcrossScenesAndRemovedBackAtTheMenu()
     {
         Play.Start(Scenes.Menu);
+        // back from how-to-play, the menu's own music object alone plays
+        Play.Run("LevelLoader.LoadLevel 2", "PanelKontrol.GeriDon", "wait 0.1");
+        Assert.Single(EngineLoop.Objects, o => o.name == "Müzik");
         GameObject music = GameObject.Find("Müzik");
         Assert.True(music.GetComponent<AudioSource>().isPlaying);
         Play.Run("LevelLoader.LoadLevel 1", "wait 0.1");
@@ -150,7 +153,7 @@ public class MenuSaveTests
         OyunuDurdur od = Play.Get<OyunuDurdur>();
         zaman z = Play.Get<zaman>();
         SetDate(12, 4, 1972);
-        Play.Run("GameStart.Close", "key Escape", "Company.ZamanHizi = 3");
+        Play.Run("key Escape", "Company.ZamanHizi = 3");
         Assert.True(od.Durduruldumu && od.DurdurmaPaneli.activeSelf);
         float saat = z.saat;
         Play.Run("wait 1");
@@ -208,6 +211,8 @@ public class MenuSaveTests
         Assert.Equal("Kolay", translated.GetComponent<DropdownTranslate>().Label.text);
         Diller dl = Play.Get<Diller>("Demo");
         Assert.Equal("Başla", dl.Textler[0].text);
+        DilKodu dk = Play.Get<DilKodu>("DilKodu");
+        Assert.Equal(("Sirketini Olustur", "Renk3", "Kolay"), (dk.OyunBaslangic[0].text, dk.OyunBaslangic[8].text, dk.ZorlukLabel.text));
         Banking bank = Play.Get<Banking>("Banka1");
         ReklamKodu ads = Play.Get<ReklamKodu>();
         Assert.StartsWith("*Şirketin", dl.Battin.text);
@@ -221,10 +226,6 @@ public class MenuSaveTests
         Assert.StartsWith("*You have gone bankrupt", dl.Battin.text);
         Assert.Equal(("365 days", "Start Campaign"), (bank.GunText.text, ads.ReklamButonu.text));
         Assert.Equal("You haven't got enough money!", Play.Get<FruitManager>().Mesaj.text);
-
-        Play.Run("DilKodu.Dil = 1");
-        DilKodu dk = Play.Get<DilKodu>("DilKodu");
-        Assert.Equal(("Sirketini Olustur", "Renk3", "Kolay"), (dk.OyunBaslangic[0].text, dk.OyunBaslangic[8].text, dk.ZorlukLabel.text));
     }
 
     [Fact]

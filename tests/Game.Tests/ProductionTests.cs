@@ -29,8 +29,8 @@ public class ProductionTests
         Play.Run("wait 5.1");
         Assert.False(Play.Get<FruitManager>().MesajGJ.activeSelf);
 
-        // the older order form: delivered when its bar fills
-        Play.Run("zaman.saat = 0", "Company.Para = 1000000", "MeyveAl.ArtacakSey = Elma", "MeyveAl.Fiyat = 2", "MeyveAl.AlinacakMiktar = 3000", "MeyveAl.SiparisEt", "wait 0.5");
+        // the older order form (the apple's, at 2$ a kilo): delivered when its bar fills
+        Play.Run("zaman.saat = 0", "Company.Para = 1000000", "MeyveAlElma/MeyveAl.AlinacakMiktar = 3000", "MeyveAlElma/MeyveAl.SiparisEt", "wait 0.5");
         Assert.Equal(0, Play.Get<Storage>().ElmaKG);
         Play.Run("wait 0.6");
         Assert.Equal(3000, Play.Get<Storage>().ElmaKG);
