@@ -43,10 +43,6 @@ public class Istanbul : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Overwrites the drink's taste every frame from type, research and luck, with no TatYuz
-        // scaling.
-        icecek.icecektadi = icecek.turuyumu + icecek.oranarasstirmasi + icecek.Sans;
-
         // Computed before SatilacakMiktar is re-read, so it reflects last frame's quantity. Each
         // truck carries 10,000 units: 25,000 needs 2.5, which passes only with 3 trucks.
         GerekenTir = SatilacakMiktar / 10000;

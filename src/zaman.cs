@@ -384,6 +384,22 @@ public class zaman : MonoBehaviour {
             kamera.GetComponent<Banka>().Slot1Zaman--;
             kamera.GetComponent<Banka>().Slot2Zaman--;
 
+            // The wholesale contract runs a day: its duration counts down in the field that
+            // Istanbul re-reads, and the day's bottles leave the factories and are paid.
+            if (Market.AnlasmaVar)
+            {
+                Market.SureyiGir.text = (Market.SozlesmeSuresi - 1).ToString();
+                int kalan = (int)Market.SatilacakMiktar;
+                for (int i = 0; i < GS.Fabrikalar.Length; i++)
+                {
+                    int alinan = Mathf.Min(kalan, GS.Fabrikalar[i].GetComponent<Fabrika>().DepoIcecekSayisi);
+                    GS.Fabrikalar[i].GetComponent<Fabrika>().DepoIcecekSayisi -= alinan;
+                    kalan -= alinan;
+                }
+                AP.Sales += (int)(Market.SatilacakFiyat * (Market.SatilacakMiktar - kalan));
+                Sirket.Para += Market.SatilacakFiyat * (Market.SatilacakMiktar - kalan);
+            }
+
             // The week counter grows by 0.15 a day, so a 30-day month adds 4.5.
             hafta += 0.15f;
             gun++;
@@ -403,6 +419,8 @@ public class zaman : MonoBehaviour {
                 {
                     GS.Ulkeler[i].GetComponent<Ulke>().AySizeGunaydi = true;
                 }
+                // The month's world market share is kept for the statistics panel's bars.
+                sts.PazarPaylariAylik[ay - 1] = GS.PazarpayiYuzde;
                 // The monthly wage bill, iscisayisi * maas, is both recorded for the report and
                 // taken from the company's money.
                 AP.Maaslar += fabrika.iscisayisi * fabrika.maas;
@@ -423,6 +441,7 @@ public class zaman : MonoBehaviour {
                     // year.
                     GS.Ulkeler[i].GetComponent<Ulke>().AlimGucu = Random.Range(GS.Ulkeler[i].GetComponent<Ulke>().AlimGucu - 0.02f, GS.Ulkeler[i].GetComponent<Ulke>().AlimGucu + 0.02f);
                 }
+                sts.PazarPaylariYillik[(yil - 1970) % sts.PazarPaylariYillik.Length] = GS.PazarpayiYuzde;
                 yil++;
                 ay = 1;
             }

@@ -57,6 +57,9 @@ public class CountryTests
         UlkePaneliKodu upk = SellingInUsa();
         Ulke u = U(29);
         Assert.Equal("3K/400K", upk.DepoText.text);
+        // the designed drink's taste, 80, sets the country's drink value
+        Assert.Equal(80, Play.Get<IcecekUretme>().icecektadi);
+        Assert.Equal((80 * 1.34f + u.Prestij / 1.5f) / 2 * u.AlimGucu * (100 + Play.Get<MarketingReputation>().PriceEffect) / 100, u.icecekdegerbelirleyici, 3);
         float para = Para();
         Play.Run("UlkePaneliKodu.SiseSayisiGir = 1000", "UlkePaneliKodu.IcecekSat", "UlkePaneliKodu.Autosell = true", "UlkePaneliKodu.AutosellDegisince");
         Assert.True(u.YoldaMi);
@@ -132,19 +135,29 @@ public class CountryTests
     [Fact]
     public void StatisticsShowsTheMonthlyOrYearlyShareBars()
     {
-        Game();
+        GameStart gs = Game();
         Statistics st = Play.Get<Statistics>();
-        st.PazarPaylariAylik[0] = 25; st.PazarPaylariAylik[1] = 10;
-        st.PazarPaylariYillik[0] = 5;
+        // the company's world share is recorded at each month's end, at the month's index, and at each year's end
+        Play.Run("Ulke7/Ulke.Prestij = 50", "zaman.gun = 30", "zaman.saat = 23.9", "wait 0.1");
+        Assert.True(st.PazarPaylariAylik[0] > 0);
+        Assert.Equal(gs.PazarpayiYuzde, st.PazarPaylariAylik[0]);
+        Play.Run("zaman.gun = 30", "zaman.saat = 23.9", "wait 0.1");
+        Assert.Equal(gs.PazarpayiYuzde, st.PazarPaylariAylik[1]);
+        Play.Run("zaman.ay = 12", "zaman.gun = 30", "zaman.saat = 23.9", "wait 0.1");
+        Assert.Equal((gs.PazarpayiYuzde, 1971), (st.PazarPaylariYillik[0], Play.Get<zaman>().yil));
         Play.Run("Statistics.OpenPazarPayiAylik");
-        Assert.Equal(0.5f, st.PazarPayiTablolar[0].fillAmount);
-        Assert.Equal(0.2f, st.PazarPayiTablolar[1].fillAmount);
+        Assert.True(st.PazarPayiTablolar[1].fillAmount > 0);
+        Assert.Equal((st.PazarPaylariAylik[0] / 50, st.PazarPaylariAylik[1] / 50), (st.PazarPayiTablolar[0].fillAmount, st.PazarPayiTablolar[1].fillAmount));
         Assert.False(st.Aylik[0].activeSelf);
         Assert.True(st.Yillik[0].activeSelf);
         Play.Run("Statistics.OpenPazarPayiYillik");
-        Assert.Equal(0.1f, st.PazarPayiTablolar[0].fillAmount);
+        Assert.Equal(st.PazarPaylariYillik[0] / 50, st.PazarPayiTablolar[0].fillAmount);
         Assert.True(st.Aylik[0].activeSelf);
         Assert.False(st.Yillik[0].activeSelf);
+
+        // a year past the bars' count starts from the first bar again
+        Play.Run("zaman.yil = 1983", "zaman.ay = 12", "zaman.gun = 30", "zaman.saat = 23.9", "wait 0.1");
+        Assert.Equal((gs.PazarpayiYuzde, 1984), (st.PazarPaylariYillik[1], Play.Get<zaman>().yil));
     }
 
     // Rules

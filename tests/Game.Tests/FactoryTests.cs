@@ -151,6 +151,25 @@ public class FactoryTests
         Assert.True(ist.AnlasmaVar);
         Assert.False(ist.AnlasmaButonu.interactable);
         Assert.False(ist.FiyatiGir.interactable);
+
+        // each of its 30 days delivers the bottles from the factories' stock (the start factory holds 400K), paid at its
+        // price; the stock runs out on day 16, and after day 30 the form unlocks
+        Company c = Play.Get<Company>();
+        AylıkRapor ar = Play.Get<AylıkRapor>();
+        Play.Run("Fabrika47/Fabrika.DepoIcecekSayisi = 400000");
+        float para = c.Para, masraf = ar.FabrikaMasraflari;
+        int sales = ar.Sales;
+        Day();
+        Assert.Equal(29, ist.SozlesmeSuresi);
+        Assert.Equal(400000 - 25000, F(47).DepoIcecekSayisi);
+        Assert.Equal(sales + 20000, ar.Sales);
+        Assert.Equal(para + 20000 - (ar.FabrikaMasraflari - masraf), c.Para, 0);
+        for (int i = 0; i < 29; i++) Day();
+        Play.Run("wait 0.02");
+        Assert.Equal(0, F(47).DepoIcecekSayisi);
+        Assert.Equal(sales + 16 * 20000, ar.Sales);
+        Assert.False(ist.AnlasmaVar);
+        Assert.True(ist.FiyatiGir.interactable);
     }
 
     [Fact]

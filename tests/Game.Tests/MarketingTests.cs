@@ -102,7 +102,8 @@ public class MarketingTests
         Assert.False(rp.reklampaneli.activeSelf);
 
         MarketingReputation mr = Play.Get<MarketingReputation>();
-        Play.Run("MarketingReputation.MarketingReputationFloat = 0.5", "wait 0.04");
+        Play.Run("MarketingReputation.MarketingReputationFloat = 0.5", "IcecekUretimi.IcecekTadi = 80", "wait 0.04");
+        Assert.Equal("Drink Flavor : 0.04/year", mr.IcecekTadiText.text);
         Assert.Equal(12.5f, mr.ADEffect);
         Assert.Equal("Drink Value : %5", mr.priceeffectt.text);
         Assert.Equal("0.50", mr.MarketingReputatinText.text);

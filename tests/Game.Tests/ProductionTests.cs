@@ -97,8 +97,7 @@ public class ProductionTests
     {
         Started();
         IcecekUretimi iu = Play.Get<IcecekUretimi>();
-        iu.NamesI[0].text = "Fizz"; iu.NamesI[1].text = "Cola";
-        Play.Run("IcecekUretimi.ToggleSec 0", "IcecekUretimi.IcecekTipiDegistir 1", "IcecekUretimi.ColorChange 1",
+        Play.Run("IcecekUretimi.NamesI[0] = Fizz", "IcecekUretimi.NamesI[1] = Cola", "IcecekUretimi.ToggleSec 0", "IcecekUretimi.IcecekTipiDegistir 1", "IcecekUretimi.ColorChange 1",
             "IcecekUretimi.BagimliTat = 4", "IcecekUretimi.TatliEksi = 3", "IcecekUretimi.PH = 2", "IcecekUretimi.Gaz = 8",
             "IcecekUretimi.Kafein = 0.4", "IcecekUretimi.Tatlandirici = 0.27", "IcecekUretimi.Koruyucu = 0.33", "IcecekUretimi.Aroma = 2");
         Assert.Equal("2", iu.IcecekTipiText.text);
@@ -110,14 +109,17 @@ public class ProductionTests
         Assert.Equal(2, iu.AcilanSayfa);
         Assert.InRange(iu.IcecekTadi, 70, 100);
         Assert.Equal("%" + iu.IcecekTadi, iu.IcecekTadiText.text);
+        Assert.Equal(iu.IcecekTadi, Play.Get<IcecekUretme>().icecektadi);
         Assert.InRange(Para, 1000000 - 15000, 1000000 - 5000);
 
         Play.Run("Arastirma.IcecekArastirmaSeviyesi = 1", "Company.Para = 1000000");
         Assert.True(iu.Report.activeSelf);
+        float masraf = Play.Get<AylıkRapor>().FabrikaMasraflari;
         Play.Run("IcecekUretimi.MakeTrue2", "wait 5.2");
         Assert.Equal(7, iu.AcilanSayfa);
         Assert.True(iu.Sayfalar[7].activeSelf);
-        Assert.InRange(Para, 1000000 - 60000, 1000000 - 40000);
+        // the report's price, less the factory's expenses of the days it took
+        Assert.InRange(Para + Play.Get<AylıkRapor>().FabrikaMasraflari - masraf, 1000000 - 60000, 1000000 - 40000);
 
         Play.Run("IcecekUretimi.SilmeAc Olaylar.Silme", "IcecekUretimi.IcecegiSil", "wait 0.1");
         Assert.False(iu.Silme.activeSelf);
