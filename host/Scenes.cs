@@ -77,7 +77,7 @@ public static class Scenes
         "GameStart.Ticaret GameStart.UlkePaneliYeni GameStart.UlkeUlkeReklam GameStart.UlkePaneliYonetimi " +
         "GameStart.TarimPanelleriObje OyunuDurdur.DurdurmaPaneli OyunuDurdur.Settings OyunuDurdur.Save OyunuDurdur.Load " +
         "RakipSirketler.CasuslukOkey RakipSirketler.CasuslukHata FocusedCountry.FocusedSecGO FabrikaPaneli.EminMisin " +
-        "FabrikaPaneli.ChangeName EkonomikKriz.EkonomikKrizObje").Split(' '));
+        "FabrikaPaneli.ChangeName").Split(' '));
 
     // Progress bars that a script fills over time: the scene holds them empty.
     static readonly HashSet<string> Empty = new HashSet<string>(FruitNames.Select(n => "Storage." + n + "Dolacak")
