@@ -392,12 +392,14 @@ public class zaman : MonoBehaviour {
                 int kalan = (int)Market.SatilacakMiktar;
                 for (int i = 0; i < GS.Fabrikalar.Length; i++)
                 {
-                    int alinan = Mathf.Min(kalan, GS.Fabrikalar[i].GetComponent<Fabrika>().DepoIcecekSayisi);
-                    GS.Fabrikalar[i].GetComponent<Fabrika>().DepoIcecekSayisi -= alinan;
+                    Fabrika fab = GS.Fabrikalar[i].GetComponent<Fabrika>();
+                    int alinan = Mathf.Min(kalan, fab.DepoIcecekSayisi);
+                    fab.DepoIcecekSayisi -= alinan;
                     kalan -= alinan;
                 }
-                AP.Sales += (int)(Market.SatilacakFiyat * (Market.SatilacakMiktar - kalan));
-                Sirket.Para += Market.SatilacakFiyat * (Market.SatilacakMiktar - kalan);
+                float gelir = Market.SatilacakFiyat * (Market.SatilacakMiktar - kalan);
+                AP.Sales += (int)gelir;
+                Sirket.Para += gelir;
             }
 
             // The week counter grows by 0.15 a day, so a 30-day month adds 4.5.
