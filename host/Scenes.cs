@@ -251,6 +251,7 @@ public static class Scenes
         gs.IddaaP = Get<FactoryInfo>(hub).Iddaa = Make("Iddaa", typeof(MacOynayis)); gs.IddaaP.SetActive(false);
         MacOynayis mac = Get<MacOynayis>(gs.IddaaP);
         mac.oran0 = mac.oran1 = mac.oran2 = 2; mac.ATakimiGuc = mac.BTakimiGuc = 200;
+        (mac.ParayıCek = (Button)Blank(typeof(Button), mac, "ParayıCek")).interactable = false; // opens after a won match
         // the bank panel that GameStart opens is each bank's; the tutorial's steps stand under TutorialGO; the
         // bankruptcy message and the crisis texts stand in their popups
         gs.BankaP = Make("Olaylar.BankaP"); gs.BankaP.SetActive(false);

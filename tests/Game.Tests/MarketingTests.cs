@@ -189,6 +189,7 @@ public class MarketingTests
         Play.Run("MacOynayis.TahminDegistir", "MacOynayis.TahminDegistir", "MacOynayis.KuponMiktari = 1000");
         Assert.Equal("BET : ES2", mac.TahminT.text);
         Assert.Equal("2000$", mac.KazancT.text);
+        Assert.False(mac.ParayıCek.interactable);
         float para = Para;
         int gun = z.gun;
         Play.Run("MacOynayis.MaciBaslat");
