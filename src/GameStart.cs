@@ -266,9 +266,8 @@ public class GameStart : MonoBehaviour {
         KartLink2.text = "contact@" + sirketismi.ToLower() + ".com";
 
         // BayrakInt is the flag index and EK.StartingCountry is the country's index in a separate
-        // ordering, so the two numbers differ. Case 21 sets nothing, and case 25 renames the label
-        // without changing the starting country. This switch runs every frame, so the label
-        // follows the selector live.
+        // ordering, so the two numbers differ. Case 21 sets nothing, and case 25 is Germany again.
+        // This switch runs every frame, so the label follows the selector live.
         switch (BayrakInt)
         {
             case 0: 
@@ -371,6 +370,7 @@ public class GameStart : MonoBehaviour {
                 break;
             case 25:
                 UlkeText.text = "Germany";
+                EK.StartingCountry = 14;
                 break;
             case 26:
                 UlkeText.text = "USA";
@@ -915,8 +915,8 @@ public class GameStart : MonoBehaviour {
         Kamera.GetComponent<FabrikaPaneli>().PanelAciksa = false;
         AcikMi = false;
 
-        // Ticaret is already deactivated here, so the check below that tests Ticaret.activeSelf
-        // never sees it active.
+        // Ticaret is deactivated here, so the check below uses whether it was open before.
+        bool TicaretAcikti = Ticaret.activeSelf;
         Ticaret.SetActive(false);
 
         SaveGJ.SetActive(false);
@@ -963,7 +963,7 @@ public class GameStart : MonoBehaviour {
 
         // Closing a country sub-panel returns to the country management panel rather than the map,
         // so colliders stay off and the panel still counts as open.
-        if (UlkePaneliYeni.activeSelf == true || UlkeUlkeReklam.activeSelf == true || Ticaret.activeSelf == true)
+        if (UlkePaneliYeni.activeSelf == true || UlkeUlkeReklam.activeSelf == true || TicaretAcikti == true)
         {
             UlkePaneliYeni.SetActive(false);
             UlkeUlkeReklam.SetActive(false);
@@ -1344,13 +1344,13 @@ public class GameStart : MonoBehaviour {
     public GameObject Ticaret;
 
     /// <summary>
-    /// The text fields are parsed without validation. Empty or non-numeric input throws a
-    /// FormatException, and float.Parse follows the current culture's decimal separator.
+    /// Empty or non-numeric input is stored as 0, and the price follows the current culture's
+    /// decimal separator.
     /// </summary>
     public void UlkeKapatirkenTetikle()
     {
-        Ulkeler[upk.Value].GetComponent<Ulke>().SiseSayisiGirilen = System.Convert.ToInt32(upk.SiseSayisiGir.text);
-        Ulkeler[upk.Value].GetComponent<Ulke>().SiseFiyatiGirilen = float.Parse(upk.SiseFiyatiGir.text);
+        int.TryParse(upk.SiseSayisiGir.text, out Ulkeler[upk.Value].GetComponent<Ulke>().SiseSayisiGirilen);
+        float.TryParse(upk.SiseFiyatiGir.text, out Ulkeler[upk.Value].GetComponent<Ulke>().SiseFiyatiGirilen);
         Ulkeler[upk.Value].GetComponent<Ulke>().Autosell = upk.Autosell.isOn;
 
     }

@@ -19,6 +19,7 @@ public class OyunuDurdur : MonoBehaviour
     public Toggle AutoSave, MonthlyReport, Helper;
     FabrikaPaneli FP;
     public GameObject YuklemeButonu;
+    bool Yuklendi;
 
     public GameObject Save, Load;
     // Start is called before the first frame update
@@ -54,12 +55,16 @@ public class OyunuDurdur : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // While the flag is 1 this runs on every frame, starting a new coroutine each time, until
-        // LoadGame sets the flag back to 0.
+        // While the flag is 1 the load button shows until LoadGame sets the flag back to 0; the game
+        // is started and the coroutine that loads the slot begun only once.
         if (PlayerPrefs.GetInt("SaveLoadBool2") == 1)
         {
-            GS.OyunaBasla();
-            StartCoroutine(Example());
+            if (!Yuklendi)
+            {
+                Yuklendi = true;
+                GS.OyunaBasla();
+                StartCoroutine(Example());
+            }
             YuklemeButonu.SetActive(true);
         }
         else
@@ -138,7 +143,7 @@ public class OyunuDurdur : MonoBehaviour
         DurdurmaPaneli.SetActive(false);
         Durduruldumu = false;
         YuklemeButonu.SetActive(false);
-        // Clears the flag first, so the per-frame check in Update stops starting new loads.
+        // Clears the flag first, so the per-frame check in Update stops showing the load button.
         PlayerPrefs.SetInt("SaveLoadBool2", 0);
 
         SL.OyunuYukle(a);

@@ -61,9 +61,9 @@ public class RakipSirketler : MonoBehaviour
                 break;
             case 2:
                 SirketinPopularitesi = Random.Range(10, 35);
-                // Upper bound 5 is exclusive, so level is only 3 or 4 and the level-5 branch below
-                // never runs at start.
-                SirketFabrikaLeveli = Random.Range(3, 5);
+                // Upper bound 6 is exclusive, so level is 3 to 5, and a level-5 firm starts with 2 to
+                // 4 factories.
+                SirketFabrikaLeveli = Random.Range(3, 6);
                 if(SirketFabrikaLeveli == 5)
                 {
                     SirketFabrikaSayisi = Random.Range(2, 5);
@@ -148,7 +148,7 @@ public class RakipSirketler : MonoBehaviour
                              SirketinArastirmaLeveli * 0.833f +
                              Prestij;
         // Value is 10M per development point; a negative development (prestige down to -20) gives
-        // a negative price.
+        // a negative value, which cannot be bought.
         SirketinDegeri = SirketGelismisligi * 10000000;
         if (GunSizeGunaydi)
         {
@@ -235,14 +235,18 @@ public class RakipSirketler : MonoBehaviour
         switch (Islemler.value)
         {
             case 2:
-                // Buying moves this firm's development to the player and zeroes it, but the next
-                // Update recomputes it from the unchanged stats.
-                if (Fabrika.CasuslukPuani >= 100 && Sirket.Para >= SirketinDegeri)
+                // Buying moves this firm's development to the player and zeroes it with the stats
+                // that Update recomputes it from; a firm worth nothing cannot be bought.
+                if (Fabrika.CasuslukPuani >= 100 && Sirket.Para >= SirketinDegeri && SirketinDegeri > 0)
                 {
                     arastirma.Kaynak.PlayOneShot(arastirma.ArastirmaSesi);
                     Sirket.Para -= SirketinDegeri;
                     Fabrika.FabrikaGelismisligiDiger += SirketGelismisligi;
                     SirketGelismisligi = 0;
+                    SirketinPopularitesi = 0;
+                    SirketFabrikaSayisi = 0;
+                    SirketinArastirmaLeveli = 0;
+                    Prestij = 0;
                     Fabrika.CasuslukPuani -= 100;
                 }
                 else

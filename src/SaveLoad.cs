@@ -175,23 +175,23 @@ public class SaveLoad : MonoBehaviour {
             PlayerPrefs.SetInt(i + " " + a + "FabrikaToplamUretim", (OyunBaslangic.Fabrikalar[i].GetComponent<Fabrika>().ToplamUretim ));
             PlayerPrefs.SetFloat(i + " " + a + "FabrikaToplamMaliyet", (OyunBaslangic.Fabrikalar[i].GetComponent<Fabrika>().ToplamMaliyet));
         }
-        // Here i + a is integer addition done before the string is joined. Company 1 in slot 2
-        // gives the prefix "3", the same as company 0 in slot 3 or company 2 in slot 1.
+        // Company keys are the index, a space, the slot, then the field, as the factory keys are.
+        // For example, company 1 in slot 2 gives "1 2Şirketİsmi".
         for (int i = 0; i < OyunBaslangic.Sirketler.Length; i++)
         {
-            PlayerPrefs.SetString((i + a) +  "Şirketİsmi", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().SirketIsmi));
+            PlayerPrefs.SetString((i + " " + a) +  "Şirketİsmi", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().SirketIsmi));
             // Five focus scores are written per company, so OdakPuanlari must hold at least five.
-            PlayerPrefs.SetInt((i + a) +   "ŞirketOdak1", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[0]));
-            PlayerPrefs.SetInt((i + a) +   "ŞirketOdak2", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[1]));
-            PlayerPrefs.SetInt((i + a) +   "ŞirketOdak3", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[2]));
-            PlayerPrefs.SetInt((i + a) +  "ŞirketOdak4", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[3]));
-            PlayerPrefs.SetInt((i + a) +   "ŞirketOdak5", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[4]));
-            PlayerPrefs.SetFloat((i + a) +  "TecrübeMaxŞirket", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().tecrubemax));
-            PlayerPrefs.SetFloat((i + a) +   "TecrübeDolacakŞirket", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().tecrubedolacak));
-            PlayerPrefs.SetFloat((i + a) +   "PrestijŞŞ", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaPrestijHesaplayici));
-            PlayerPrefs.SetFloat((i + a) +   "PrestijŞ", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaPrestij));
-            PlayerPrefs.SetFloat((i + a) +   "PazarPayıŞ", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaTalep));
-            PlayerPrefs.SetFloat((i + a) +  "PazarPayıŞŞ", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaTalepHesaplayici));
+            PlayerPrefs.SetInt((i + " " + a) +   "ŞirketOdak1", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[0]));
+            PlayerPrefs.SetInt((i + " " + a) +   "ŞirketOdak2", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[1]));
+            PlayerPrefs.SetInt((i + " " + a) +   "ŞirketOdak3", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[2]));
+            PlayerPrefs.SetInt((i + " " + a) +  "ŞirketOdak4", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[3]));
+            PlayerPrefs.SetInt((i + " " + a) +   "ŞirketOdak5", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[4]));
+            PlayerPrefs.SetFloat((i + " " + a) +  "TecrübeMaxŞirket", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().tecrubemax));
+            PlayerPrefs.SetFloat((i + " " + a) +   "TecrübeDolacakŞirket", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().tecrubedolacak));
+            PlayerPrefs.SetFloat((i + " " + a) +   "PrestijŞŞ", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaPrestijHesaplayici));
+            PlayerPrefs.SetFloat((i + " " + a) +   "PrestijŞ", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaPrestij));
+            PlayerPrefs.SetFloat((i + " " + a) +   "PazarPayıŞ", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaTalep));
+            PlayerPrefs.SetFloat((i + " " + a) +  "PazarPayıŞŞ", (OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaTalepHesaplayici));
         }
        
         // Slot-level keys put the field first and the slot last. For example, slot 2 gives
@@ -468,27 +468,28 @@ public class SaveLoad : MonoBehaviour {
             Fabrikalar[i].GetComponent<Fabrika>().DepoLimit = PlayerPrefs.GetInt(i + " " + a + "DepoLimit");
             Fabrikalar[i].GetComponent<Fabrika>().DepoIcecekSayisi = PlayerPrefs.GetInt(i + " " + a + "IcecekSayısı");
             Fabrikalar[i].GetComponent<Fabrika>().FabrikaIsmi = PlayerPrefs.GetString(i + " " + a + "FabrikaIsmi");
+            Fabrikalar[i].GetComponent<Fabrika>().ToplamUretim = PlayerPrefs.GetInt(i + " " + a + "FabrikaToplamUretim");
             Fabrikalar[i].GetComponent<Fabrika>().ToplamMaliyet = PlayerPrefs.GetFloat(i + " " + a + "FabrikaToplamMaliyet");
             // The hour is set to 25 on every pass. After the loop it stays at 25 whatever the
             // number of factories, unless there are none.
             Kamera.GetComponent<zaman>().saat = 25f;
         }
-        // Uses the same i + a prefix as the saver. For example, company 0 in slot 2 reads keys
-        // that begin with "2".
+        // Uses the same index, space and slot prefix as the saver. For example, company 0 in slot 2
+        // reads keys that begin with "0 2".
         for (int i = 0; i < OyunBaslangic.Sirketler.Length; i++)
         {
-            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().SirketIsmi = PlayerPrefs.GetString((i + a) + "Şirketİsmi");
-            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[0] = PlayerPrefs.GetInt((i + a) + "ŞirketOdak1");
-            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[1] = PlayerPrefs.GetInt((i + a) + "ŞirketOdak2");
-            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[2] = PlayerPrefs.GetInt((i + a) + "ŞirketOdak3");
-            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[3] = PlayerPrefs.GetInt((i + a) + "ŞirketOdak4");
-            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[4] = PlayerPrefs.GetInt((i + a) + "ŞirketOdak5");
-            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().tecrubemax = PlayerPrefs.GetFloat((i + a) + "TecrübeMaxŞirket");
-            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().tecrubedolacak = PlayerPrefs.GetFloat((i + a) + "TecrübeDolacakŞirket");
-            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaPrestijHesaplayici = PlayerPrefs.GetFloat((i + a) + "PrestijŞŞ");
-            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaPrestij = PlayerPrefs.GetFloat((i + a) + "PrestijŞ");
-            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaTalep = PlayerPrefs.GetFloat((i + a) + "PazarPayıŞ");
-            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaTalepHesaplayici = PlayerPrefs.GetFloat((i + a) + "PazarPayıŞŞ");
+            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().SirketIsmi = PlayerPrefs.GetString((i + " " + a) + "Şirketİsmi");
+            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[0] = PlayerPrefs.GetInt((i + " " + a) + "ŞirketOdak1");
+            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[1] = PlayerPrefs.GetInt((i + " " + a) + "ŞirketOdak2");
+            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[2] = PlayerPrefs.GetInt((i + " " + a) + "ŞirketOdak3");
+            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[3] = PlayerPrefs.GetInt((i + " " + a) + "ŞirketOdak4");
+            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[4] = PlayerPrefs.GetInt((i + " " + a) + "ŞirketOdak5");
+            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().tecrubemax = PlayerPrefs.GetFloat((i + " " + a) + "TecrübeMaxŞirket");
+            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().tecrubedolacak = PlayerPrefs.GetFloat((i + " " + a) + "TecrübeDolacakŞirket");
+            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaPrestijHesaplayici = PlayerPrefs.GetFloat((i + " " + a) + "PrestijŞŞ");
+            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaPrestij = PlayerPrefs.GetFloat((i + " " + a) + "PrestijŞ");
+            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaTalep = PlayerPrefs.GetFloat((i + " " + a) + "PazarPayıŞ");
+            OyunBaslangic.Sirketler[i].GetComponent<Sirketler>().DunyaTalepHesaplayici = PlayerPrefs.GetFloat((i + " " + a) + "PazarPayıŞŞ");
         }
         // Country values are found by each country's current UlkeIsmi. If a name changed after
         // saving, that country loads defaults.
