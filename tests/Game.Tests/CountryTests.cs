@@ -44,7 +44,11 @@ public class CountryTests
         Assert.True(gs.UlkePaneliYeni.activeSelf);
         Assert.Equal("Ulke7", Play.Get<UlkePaneliKodu>().UlkeIsmiText.text);
 
-        Play.Run("GameStart.Close", "click UlkeMarker12", "GameStart.UlkeAcmayiAc", "GameStart.UlkeAc 1");
+        Play.Get<UlkePaneliKodu>().SiseSayisiGir.text = "";   // the bottle count cleared, then the panel closed
+        Play.Run("GameStart.Close");
+        Assert.True(gs.UlkePaneliYonetimi.activeSelf && !gs.UlkePaneliYeni.activeSelf);
+        Assert.Equal(0, U(7).SiseSayisiGirilen);
+        Play.Run("click UlkeMarker12", "GameStart.UlkeAcmayiAc", "GameStart.UlkeAc 1");
         Assert.True(gs.TarimGO[12].activeSelf);
         Play.Run("GameStart.UlkeAc 2");
         Assert.Equal(12, Play.Get<ReklamKodu>().UlkeValue);

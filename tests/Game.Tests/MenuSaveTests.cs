@@ -69,10 +69,12 @@ public class MenuSaveTests
             GameStart gs = Play.Get<GameStart>();
             zaman z = Play.Get<zaman>();
             Assert.False(gs.CreateCompany.activeSelf);
-            // the saved money, less the day's expenses of the level 2 factory
-            Assert.Equal(("Fizz", 12345f - 500, 7, 1975), (gs.sirketismi, Play.Get<Company>().Para, z.ay, z.yil));
+            // the saved money: the day that passes at once comes before the loaded factory's expenses are set
+            Assert.Equal(("Fizz", 12345f, 7, 1975), (gs.sirketismi, Play.Get<Company>().Para, z.ay, z.yil));
             Assert.InRange(z.gun, 12, 13); // the loader sets the hour to 25, so a day passes at once
             Assert.Equal((2, 7.5f), (Play.Get<Fabrika>("Fabrika7").FabrikaSeviyesi, Play.Get<Ulke>("Ulke3").Prestij));
+            RakipSirketler rp = Play.Get<RakipSirketler>();
+            Assert.Equal(2 * rp.icecektadi / 10, rp.Prestij, 4);   // two days: the game starts and the slot loads once each
         }
         finally
         {
@@ -257,12 +259,14 @@ public class MenuSaveTests
         for (int a = 1; a <= 3; a++)
         {
             c.Para = a * 100; u.Prestij = a; f.FabrikaSeviyesi = a; gs.sirketismi = "S" + a;
+            foreach (GameObject r in gs.Sirketler) r.GetComponent<Sirketler>().SirketIsmi = "R" + a;
             sl.OyunuKaydet(a);
         }
         foreach (int a in new[] { 2, 1, 3 })
         {
             sl.OyunuYukle(a);
             Assert.Equal((a * 100f, (float)a, a, "S" + a), (c.Para, u.Prestij, f.FabrikaSeviyesi, gs.sirketismigir.text));
+            Assert.All(gs.Sirketler, r => Assert.Equal("R" + a, r.GetComponent<Sirketler>().SirketIsmi));
         }
     }
 

@@ -53,6 +53,10 @@ public class RivalTests
         Play.Run("RakipSirketler.IslemlereBasla");
         Assert.Equal(100000000 - price, Play.Get<Company>().Para, 0);
         Assert.Equal(gain, Play.Get<FactoryInfo>().FabrikaGelismisligiDiger, 3);
+        Play.Run("wait 0.02", "FactoryInfo.CasuslukPuani = 100", "RakipSirketler.IslemlereBasla");   // bought: worth nothing now
+        Assert.Equal((0f, 100000000 - price), (rp.SirketGelismisligi, Play.Get<Company>().Para));
+        Play.Run("RakipSirketler.Prestij = -20", "wait 0.02", "FactoryInfo.CasuslukPuani = 100", "Company.Para = 1000", "RakipSirketler.IslemlereBasla");
+        Assert.Equal(1000f, Play.Get<Company>().Para);   // a negative value is no price
     }
 
     [Fact]
