@@ -296,9 +296,7 @@ public class Fabrika : MonoBehaviour
                     // the value set on the previous frame is used.
                     YukseltmeMasrafi = 2700000 + IsciSayisiYukseltme * 75 * 300 * 0.6f;
                     IsciKapasitesi = 30;
-                    // The int division (0 or 1)/2 is always 0, so ResearchIndustrial3 never
-                    // changes the limit here.
-                    DepoLimit = 200000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2));
+                    DepoLimit = (int)(200000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2f)));
                     AnaMasraflar = 500;
                 }
                 else
@@ -309,7 +307,7 @@ public class Fabrika : MonoBehaviour
                     IsciSayisiYukseltme = 40;
                     GunlukMasraf = 4000;
                     IsciKapasitesi = 25;
-                    DepoLimit = 200000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2));
+                    DepoLimit = (int)(200000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2f)));
                     AnaMasraflar = 500;
                 }
               
@@ -321,7 +319,7 @@ public class Fabrika : MonoBehaviour
                     GunlukMasraf = 9000;
                     YukseltmeMasrafi = 4500000 + IsciSayisiYukseltme * 75 * 300;
                     IsciKapasitesi = 60;
-                    DepoLimit = 200000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2));
+                    DepoLimit = (int)(200000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2f)));
                     AnaMasraflar = 500;
                 }
                 else
@@ -330,7 +328,7 @@ public class Fabrika : MonoBehaviour
                     IsciSayisiYukseltme = 40;
                     GunlukMasraf = 9000;
                     IsciKapasitesi = 50;
-                    DepoLimit = 200000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2));
+                    DepoLimit = (int)(200000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2f)));
                     AnaMasraflar = 500;
                 }
                 break;
@@ -341,7 +339,7 @@ public class Fabrika : MonoBehaviour
                     IsciSayisiYukseltme = 80;
                     YukseltmeMasrafi = 9000000 + IsciSayisiYukseltme * 75 * 300;
                     GunlukMasraf = 15000;
-                    DepoLimit = 400000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2));
+                    DepoLimit = (int)(400000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2f)));
                     AnaMasraflar = 1000;
                 }
                 else
@@ -350,7 +348,7 @@ public class Fabrika : MonoBehaviour
                     IsciSayisiYukseltme = 80;
                     YukseltmeMasrafi = 9000000 + IsciSayisiYukseltme * 75 * 300;
                     GunlukMasraf = 15000;
-                    DepoLimit = 400000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2));
+                    DepoLimit = (int)(400000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2f)));
                     AnaMasraflar = 1000;
                 }
                 break;
@@ -360,8 +358,8 @@ public class Fabrika : MonoBehaviour
                     IsciSayisiYukseltme = 250;
                     GunlukMasraf = 30000;
                     YukseltmeMasrafi = 18000000 + IsciSayisiYukseltme * 75 * 300;
-                    IsciKapasitesi = 250;
-                    DepoLimit = 1000000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2));
+                    IsciKapasitesi = 300;
+                    DepoLimit = (int)(1000000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2f)));
                     AnaMasraflar = 2500;
                 }
                 else
@@ -370,7 +368,7 @@ public class Fabrika : MonoBehaviour
                     GunlukMasraf = 30000;
                     YukseltmeMasrafi = 18000000 + IsciSayisiYukseltme * 75 * 300;
                     IsciKapasitesi = 250;
-                    DepoLimit = 1000000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2));
+                    DepoLimit = (int)(1000000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2f)));
                     AnaMasraflar = 2500;
                 }
                 break;
@@ -381,7 +379,7 @@ public class Fabrika : MonoBehaviour
                     GunlukMasraf = 60000;
                     YukseltmeMasrafi = 36000000 + IsciSayisiYukseltme * 75 * 300;
                     IsciKapasitesi = 600;
-                    DepoLimit = 2000000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2));
+                    DepoLimit = (int)(2000000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2f)));
                     AnaMasraflar = 5000;
                 }
                 else
@@ -390,7 +388,7 @@ public class Fabrika : MonoBehaviour
                     YukseltmeMasrafi = 36000000 + IsciSayisiYukseltme * 75 * 300;
                     IsciKapasitesi = 500;
                     GunlukMasraf = 60000;
-                    DepoLimit = 2000000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2));
+                    DepoLimit = (int)(2000000 * (1 + (System.Convert.ToInt32(Ars.ResearchIndustrial3) / 2f)));
                     AnaMasraflar = 5000;
                 }
                 break;
@@ -403,8 +401,8 @@ public class Fabrika : MonoBehaviour
     public void Yukselt2mePaneliAc()
     {
         // Level 5 is the highest level with a case in Update, so no further upgrade is offered
-        // there.
-        if (FabrikaSeviyesi < 5)
+        // there; nor during an upgrade, nor without the money that the upgrade costs.
+        if (FabrikaSeviyesi < 5 && !Yukseltiliyormu && Sirket.Para >= YukseltmeMasrafi)
         {
             Yukselt2meSayfasi.SetActive(true);
             FabrikaInfo.Source.PlayOneShot(FabrikaInfo.Tiklama1);
@@ -414,11 +412,12 @@ public class Fabrika : MonoBehaviour
         }
     }
     /// <summary>
-    /// Starts a 180-day upgrade. The level rises immediately, workers are dropped and hiring stops
-    /// until the player restarts it.
+    /// Starts a 180-day upgrade and pays its cost. The level rises immediately, workers are dropped
+    /// and hiring stops until the player restarts it.
     /// </summary>
     public void Yukselt2()
     {
+        Sirket.Para -= YukseltmeMasrafi;
         if (FabrikaSeviyesi == 0)
         {
             // Only the first build adds to the company's factory count.

@@ -105,9 +105,8 @@ public class FabrikaPaneli : MonoBehaviour
     }
     public void UpgradeLevel()
     {
-        // Only requires a balance that is not negative; the upgrade cost itself is not checked
-        // here.
-        if (Cmp.Para >= 0)
+        // Requires the money that the upgrade costs, and no upgrade already under way.
+        if (Cmp.Para >= GS.Fabrikalar[Value].GetComponent<Fabrika>().YukseltmeMasrafi && !GS.Fabrikalar[Value].GetComponent<Fabrika>().Yukseltiliyormu)
         {
             EminMisin.SetActive(true);
             GS.Source.PlayOneShot(GS.Tiklama);

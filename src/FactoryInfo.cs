@@ -360,7 +360,7 @@ public class FactoryInfo : MonoBehaviour
 		// Computed in integers: happiness 64 with Harmony 0 gives 50 + (32 + 0) / 2 = 66, plus 5
 		// after ResearchIndustrial1.
 		this.uyumfloat = 50 + (this.mutluluk * 5 / 10 + this.Harmony) / 2 + Convert.ToInt32(this.Arastirma.ResearchIndustrial1) * 5;
-		this.MutlulukKatSayi = (1.5f + (float)((this.maas - 500) / 1000)) * (0.8f + this.izingunu * 0.8f) * (0.4f + (1f - (float)this.workload * (float)this.calismasaati / 180f) * 2.5f) * 14f;
+		this.MutlulukKatSayi = (1.5f + (float)(this.maas - 500) / 1000f) * (0.8f + this.izingunu * 0.8f) * (0.4f + (1f - (float)this.workload * (float)this.calismasaati / 180f) * 2.5f) * 14f;
 		this.mutlulukfloat = (int)(this.MutlulukDiger + this.MutlulukKatSayi);
 		// Example with wage 1000, no holidays, workload 6 and 12 hours: 2.0 * 0.8 * (0.5 + 0.6 *
 		// 2.5) * 20 = 64, times morale 1.0.
@@ -401,12 +401,12 @@ public class FactoryInfo : MonoBehaviour
 			this.iscikapasitesi,
 			")"
 		});
-		// Convert.ToInt32 throws on non-numeric text, so these fields must contain digits.
-		this.baslamasaati = Convert.ToInt32(this.baslamasaatigir.text);
+		// Empty or non-numeric text keeps the last hour read.
+		this.baslamasaati = int.TryParse(this.baslamasaatigir.text, out int baslama) ? baslama : this.baslamasaati;
 		// The end hour is built from last frame's working hours, because calismasaati is reread
 		// only on the next line.
 		this.bitissaati = this.baslamasaati + this.calismasaati;
-		int num = Convert.ToInt32(this.calismasaatigir.text);
+		int num = int.TryParse(this.calismasaatigir.text, out int calisma) ? calisma : this.calismasaati;
 		this.calismasaati = num;
 		this.bitissaatigir.text = this.bitissaati.ToString();
 		// Working hours are capped at 12, and the start field is reset to 12 when it is set later
@@ -666,13 +666,12 @@ public class FactoryInfo : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A typed wage is clamped to between 1000 and 2500; non-numeric text makes Convert.ToInt32
-	/// throw before the clamp.
+	/// A typed wage is clamped to between 1000 and 2500; empty or non-numeric text keeps the wage.
 	/// </summary>
 	public void MaasAyarlaIF()
 	{
 		this.Source.PlayOneShot(this.Tiklama1);
-		this.maas = Convert.ToInt32(this.maasigir.text);
+		this.maas = int.TryParse(this.maasigir.text, out int yeniMaas) ? yeniMaas : this.maas;
 		if (this.maas < 1000)
 		{
 			this.maas = 1000;

@@ -46,10 +46,9 @@ public class Istanbul : MonoBehaviour
         // Computed before SatilacakMiktar is re-read, so it reflects last frame's quantity. Each
         // truck carries 10,000 units: 25,000 needs 2.5, which passes only with 3 trucks.
         GerekenTir = SatilacakMiktar / 10000;
-        // float.Parse, int.Parse and Convert.ToInt32 throw on empty or non-numeric text, which
-        // stops the rest of this Update.
-        SatilacakFiyat = float.Parse(FiyatiGir.text);
-        SatilacakMiktar = (int.Parse(MiktariGir.text));
+        // Empty or non-numeric text keeps the last value read.
+        SatilacakFiyat = float.TryParse(FiyatiGir.text, out float fiyat) ? fiyat : SatilacakFiyat;
+        SatilacakMiktar = int.TryParse(MiktariGir.text, out int miktar) ? miktar : SatilacakMiktar;
         if(GerekenTir <= Ulasim.TirSayisi)
         {
             TirlarTamamMi = true;
@@ -78,7 +77,7 @@ public class Istanbul : MonoBehaviour
             MiktariGir.interactable = true;
             SureyiGir.interactable = true;
         }
-        SozlesmeSuresi = Convert.ToInt32(SureyiGir.text);
+        SozlesmeSuresi = int.TryParse(SureyiGir.text, out int sure) ? sure : SozlesmeSuresi;
         // Demand is fixed at 1,500,000, so quantity must be strictly below that.
         Talep = 1500000;
 

@@ -102,9 +102,8 @@ public class MeyveAl : MonoBehaviour
     #region Buttonsss
     public void SiparisEt()
     {
-        // This uses int.Parse, which throws on empty or non-numeric text. A negative quantity
-        // always passes this funds check.
-        if (Sirket.Para >= (int.Parse(AlinacakMiktar.text)) * Fiyat)
+        // Only a positive whole quantity that the company can pay for is ordered.
+        if (int.TryParse(AlinacakMiktar.text, out int miktar) && miktar > 0 && Sirket.Para >= miktar * Fiyat)
         {
             AlindiMi = true;
             Kaynak.PlayOneShot(Tikirti);

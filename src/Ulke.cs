@@ -302,9 +302,8 @@ public class Ulke : MonoBehaviour
 			this.TalepAvantaji = 1f;
 			break;
 		}
-		// Gives infinity or NaN when OrtalamaTalepArtisi is 0; the NaN check above only guards
-		// Aktiflik.
-		this.AktiflikCarpis = (float)this.SatilanMiktar / (this.OrtalamaTalepArtisi * 3f);
+		// The demand growth is floored at 1 here, as it divides.
+		this.AktiflikCarpis = (float)this.SatilanMiktar / (Math.Max(this.OrtalamaTalepArtisi, 1f) * 3f);
 		if (this.ReklamGunu > 0)
 		{
 			this.ReklamVarMi = true;

@@ -71,6 +71,8 @@ public class CountryTests
         Assert.StartsWith("%5", upk.DolacakText.text);
         Play.Run("wait 1.1");
         Assert.False(u.YoldaMi);
+        // the demand growth is still 0 here; it divides the sale in the activity's daily decay
+        Assert.True(float.IsFinite(u.Akkktiflikk));
         Assert.Equal(para + price * 1000, Para(), 2);
         Assert.Equal((int)(price * 1000), Play.Get<AylıkRapor>().Sales);
         Assert.Equal(49000, u.UlkeninTalebi);

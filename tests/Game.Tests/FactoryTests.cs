@@ -29,15 +29,22 @@ public class FactoryTests
         Assert.Equal("Fabrika5", fp.FabrikaIsmiText.text);
         Assert.False(Play.Get<BoxCollider>("FabrikaIkon6").enabled);
         Assert.False(fp.LevelUp.interactable);
-        Play.Run("Arastirma.ResearchIndustrial1 = true", "Company.Para = 0", "FabrikaPaneli.UpgradeLevel");
+        // the upgrade needs its cost, 2.4M, and pays it
+        Play.Run("Arastirma.ResearchIndustrial1 = true", "Company.Para = 2399999", "FabrikaPaneli.UpgradeLevel");
         Assert.True(fp.LevelUp.interactable);
+        Assert.False(fp.EminMisin.activeSelf);
+        Play.Run("Company.Para = 2400000", "FabrikaPaneli.UpgradeLevel");
         Assert.True(fp.EminMisin.activeSelf);
         Play.Run("FabrikaPaneli.Eminim", "wait 0.02");
         Assert.Equal(1, F(5).FabrikaSeviyesi);
         Assert.True(F(5).Yukseltiliyormu);
         Assert.Equal("2/61", Play.Get<GameStart>().FabrikaSayisiText.text);
-
         Company c = Play.Get<Company>();
+        Assert.Equal(0, c.Para);
+        // an upgrade under way is not upgraded again
+        Play.Run("Company.Para = 9000000", "FabrikaPaneli.UpgradeLevel", "Fabrika5/Fabrika.Yukselt2mePaneliAc");
+        Assert.False(fp.EminMisin.activeSelf || F(5).Yukselt2meSayfasi.activeSelf);
+
         AylıkRapor ar = Play.Get<AylıkRapor>();
         float para = c.Para;
         float rapor = ar.FabrikaMasraflari;
@@ -55,7 +62,7 @@ public class FactoryTests
         Assert.Equal("0/25", fp.IsciSayisiT.text);
         Assert.Equal("0k/200k", fp.StorageT.text);
 
-        Play.Run("GameStart.Close", "Fabrika6/Fabrika.Yukselt2mePaneliAc");
+        Play.Run("GameStart.Close", "Company.Para = 2400000", "Fabrika6/Fabrika.Yukselt2mePaneliAc");
         Assert.True(F(6).Yukselt2meSayfasi.activeSelf);
         Play.Run("Fabrika6/Fabrika.Yukselt2", "wait 0.02");
         Assert.False(F(6).Yukselt2meSayfasi.activeSelf);
@@ -144,6 +151,9 @@ public class FactoryTests
         Assert.Equal("Driver Costs: 7500$", ua.SoforMaasiText.text);
 
         Istanbul ist = Play.Get<Istanbul>();
+        // an empty field, as while typing, is read as the last value and the checks go on
+        Play.Run("Istanbul.FiyatiGir =", "Istanbul.SureyiGir =", "Istanbul.MiktariGir = 35000", "wait 0.04");
+        Assert.False(ist.TirlarTamamMi);
         Play.Run("Istanbul.FiyatiGir = 0.8", "Istanbul.MiktariGir = 35000", "Istanbul.SureyiGir = 30", "wait 0.04", "Istanbul.Anlasma");
         Assert.False(ist.TirlarTamamMi);
         Assert.False(ist.AnlasmaVar);
@@ -182,7 +192,7 @@ public class FactoryTests
             { 1, 25, 30, 200000, 500, 40, 4000, 3240000 },
             { 2, 50, 60, 200000, 500, 40, 9000, 5400000 },
             { 3, 100, 120, 400000, 1000, 80, 15000, 10800000 },
-            { 4, 250, 250, 1000000, 2500, 250, 30000, 23625000 },
+            { 4, 250, 300, 1000000, 2500, 250, 30000, 23625000 },
             { 5, 500, 600, 2000000, 5000, 500, 60000, 47250000 },
         };
         Assert.Equal(0, F(5).IsciKapasitesi);
@@ -201,6 +211,9 @@ public class FactoryTests
         }
         Play.Run("Fabrika5/Fabrika.Yukselt2mePaneliAc");
         Assert.False(F(5).Yukselt2meSayfasi.activeSelf);
+        // the storage research adds half to the storage
+        Play.Run("Arastirma.ResearchIndustrial3 = true");
+        Assert.Equal(3000000, F(5).DepoLimit);
     }
 
     [Fact]
@@ -234,6 +247,12 @@ public class FactoryTests
         Assert.Equal(2500, fi.maas);
         Play.Run("FactoryInfo.maasigir = 500", "FactoryInfo.MaasAyarlaIF");
         Assert.Equal(1000, fi.maas);
+        // the wage's happiness term is 1.5 + (wage - 500) / 1000; an empty field keeps the wage
+        float k = fi.MutlulukKatSayi;
+        Play.Run("FactoryInfo.maasigir = 1400", "FactoryInfo.MaasAyarlaIF", "FactoryInfo.MaasAyarlaAc", "FactoryInfo.maasigir =", "FactoryInfo.MaasAyarlaIF");
+        Assert.Equal(k * 2.4f / 2f, fi.MutlulukKatSayi, 3);
+        Assert.Equal(1400, fi.maas);
+        Assert.False(fi.MaasAyarla.activeSelf);
         for (int i = 0; i < 12; i++) Play.Run("FactoryInfo.isyogunluguartir");
         Play.Run("wait 0.02");
         Assert.Equal(10, fi.workloadt);
@@ -244,5 +263,8 @@ public class FactoryTests
         Play.Run("FactoryInfo.calismasaatigir = 16", "FactoryInfo.baslamasaatigir = 14", "wait 0.02");
         Assert.Equal(12, fi.calismasaati);
         Assert.Equal("12", fi.baslamasaatigir.text);
+        // empty hour fields keep the hours read last
+        Play.Run("FactoryInfo.calismasaatigir =", "FactoryInfo.baslamasaatigir =", "wait 0.02");
+        Assert.Equal("24", fi.bitissaatigir.text);
     }
 }
