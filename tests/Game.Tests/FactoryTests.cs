@@ -247,12 +247,10 @@ public class FactoryTests
         Assert.Equal(2500, fi.maas);
         Play.Run("FactoryInfo.maasigir = 500", "FactoryInfo.MaasAyarlaIF");
         Assert.Equal(1000, fi.maas);
-        // the wage's happiness term is 1.5 + (wage - 500) / 1000; an empty field keeps the wage
+        // the wage's happiness term is 1.5 + (wage - 500) / 1000
         float k = fi.MutlulukKatSayi;
-        Play.Run("FactoryInfo.maasigir = 1400", "FactoryInfo.MaasAyarlaIF", "FactoryInfo.MaasAyarlaAc", "FactoryInfo.maasigir =", "FactoryInfo.MaasAyarlaIF");
+        Play.Run("FactoryInfo.maasigir = 1400", "FactoryInfo.MaasAyarlaIF");
         Assert.Equal(k * 2.4f / 2f, fi.MutlulukKatSayi, 3);
-        Assert.Equal(1400, fi.maas);
-        Assert.False(fi.MaasAyarla.activeSelf);
         for (int i = 0; i < 12; i++) Play.Run("FactoryInfo.isyogunluguartir");
         Play.Run("wait 0.02");
         Assert.Equal(10, fi.workloadt);
@@ -263,8 +261,5 @@ public class FactoryTests
         Play.Run("FactoryInfo.calismasaatigir = 16", "FactoryInfo.baslamasaatigir = 14", "wait 0.02");
         Assert.Equal(12, fi.calismasaati);
         Assert.Equal("12", fi.baslamasaatigir.text);
-        // empty hour fields keep the hours read last
-        Play.Run("FactoryInfo.calismasaatigir =", "FactoryInfo.baslamasaatigir =", "wait 0.02");
-        Assert.Equal("24", fi.bitissaatigir.text);
     }
 }

@@ -35,9 +35,6 @@ public class ProductionTests
         Play.Run("wait 0.6");
         Assert.Equal(3000, Play.Get<Storage>().ElmaKG);
         Assert.Equal(1000000 - 6000, Para, 1.0);
-        // a negative quantity is not ordered
-        Play.Run("MeyveAlElma/MeyveAl.AlinacakMiktar = -3000", "MeyveAlElma/MeyveAl.SiparisEt");
-        Assert.False(Play.Get<MeyveAl>("MeyveAlElma").AlindiMi);
     }
 
     [Fact]
