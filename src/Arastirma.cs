@@ -152,6 +152,7 @@ public class Arastirma : MonoBehaviour {
                 IcecekButonlariB[2].image.sprite = Mavi;
                 IcecekButonlari[3].SetActive(true);
                 IcecekButonlariB[2].interactable = false;
+                icecek.KatkiMaddesiArastirma = 0.1f;
                 icecekk.KafeinFlo = 1;
                 icecekk.TatlandiriciFlo = 1;
 
@@ -175,6 +176,7 @@ public class Arastirma : MonoBehaviour {
                 IcecekButonlariB[2].interactable = false;
                 IcecekButonlariB[3].image.sprite = Mavi;
                 IcecekButonlariB[3].interactable = false;
+                icecek.KatkiMaddesiArastirma = 0.1f;
                 icecekk.KafeinFlo = 1;
                 icecekk.TatlandiriciFlo = 1;
                 icecekk.KoruyucuFlo = 1;
@@ -394,9 +396,9 @@ public class Arastirma : MonoBehaviour {
 /// </summary>
 public void IcecekArastirmasiYap(GameObject Arrow)
     {
-        // doubleclick is shared by all three research lines, so a first click on one line arms a
-        // second click on any other line.
-        if (doubleclick > 0)
+        // doubleclick holds the line that the first click armed (1 drink, 2 espionage, 3
+        // marketing), so a click on another line only arms that line.
+        if (doubleclick == 1)
         {
             if (arastirmapuani >= 100)
             {
@@ -426,7 +428,7 @@ public void IcecekArastirmasiYap(GameObject Arrow)
         }
         else
         {
-            doubleclick++;
+            doubleclick = 1;
         }
     }
     /// <summary>
@@ -434,7 +436,7 @@ public void IcecekArastirmasiYap(GameObject Arrow)
     /// </summary>
     public void CasuslukArastirmasiYap(GameObject Arrow)
     {
-        if (doubleclick > 0)
+        if (doubleclick == 2)
         {
             if (arastirmapuani >= 100)
             {
@@ -462,17 +464,17 @@ public void IcecekArastirmasiYap(GameObject Arrow)
         }
         else
         {
-            doubleclick++;   
+            doubleclick = 2;   
 
         }
        
     }
     /// <summary>
-    /// Same as the other research lines, but mission 8 is reported only when the task level is 8.
+    /// Same two-step confirm and 100-point cost as the other research lines, but raises the marketing level.
     /// </summary>
     public void MarketingArastirmasiYap(GameObject Arrow)
     {
-        if (doubleclick > 0)
+        if (doubleclick == 3)
         {
             if (arastirmapuani >= 100)
             {
@@ -488,6 +490,10 @@ public void IcecekArastirmasiYap(GameObject Arrow)
                     BS.Mission8();
 
                 }
+                else
+                {
+                    BS.Mission8();
+                }
             }
             else
             {
@@ -496,7 +502,7 @@ public void IcecekArastirmasiYap(GameObject Arrow)
         }
         else
         {
-            doubleclick++;
+            doubleclick = 3;
         }
     }
 }

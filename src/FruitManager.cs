@@ -180,7 +180,7 @@ public class FruitManager : MonoBehaviour
 			}
 			if (this.DLL.Dil == 2)
 			{
-				this.Mesaj.text = "Fruits are transferred to your storage. Don't forget to extract them.";
+				this.Mesaj.text = "Die Früchte wurden in dein Lager gebracht. Vergiss nicht, sie zu extrahieren.";
 			}
 			base.StartCoroutine("work");
 		}

@@ -414,36 +414,35 @@ public class Storage : MonoBehaviour
             NarDolacakText.transform.parent.gameObject.SetActive(false);
         }
         // The stock label shows tonnes from the kilogram stock, and the aroma label shows
-        // millions.
-        LimonKGText.text = Mathf.Round(LimonKG / 1000).ToString("F1") + " Tons  LEMON";
-        // The aroma is a float, so the division by 1000000 is fractional before Mathf.Round.
-        LimonAromaT.text = Mathf.Round(LimonAroma / 1000000).ToString("F1") + "M LEMON AROMA";
+        // millions, both rounded to one decimal: 1500 kg shows 1.5 and 1230000 aroma 1.2.
+        LimonKGText.text = (Mathf.Round(LimonKG / 100f) / 10).ToString("F1") + " Tons  LEMON";
+        LimonAromaT.text = (Mathf.Round(LimonAroma / 100000) / 10).ToString("F1") + "M LEMON AROMA";
 
-        PortakalKGText.text = Mathf.Round(PortakalKG / 1000).ToString("F1") + " Tons Orange";
-        PortakalAromaT.text = Mathf.Round(PortakalAroma / 1000000).ToString("F1") + "M Orange AROMA";
-        GreyfurtKGText.text = Mathf.Round(GreyfurtKG / 1000).ToString("F1") + " Tons GF";
-        GreyfurtAromaT.text = Mathf.Round(GreyfurtAroma / 1000000).ToString("F1") + "M GF AROMA";
+        PortakalKGText.text = (Mathf.Round(PortakalKG / 100f) / 10).ToString("F1") + " Tons Orange";
+        PortakalAromaT.text = (Mathf.Round(PortakalAroma / 100000) / 10).ToString("F1") + "M Orange AROMA";
+        GreyfurtKGText.text = (Mathf.Round(GreyfurtKG / 100f) / 10).ToString("F1") + " Tons GF";
+        GreyfurtAromaT.text = (Mathf.Round(GreyfurtAroma / 100000) / 10).ToString("F1") + "M GF AROMA";
 
-        AnanasKGText.text = Mathf.Round(AnanasKG / 1000).ToString("F1") + " Tons PA";
-        AnanasAromaT.text = Mathf.Round(AnanasAroma / 1000000).ToString("F1") + "M PA AROMA";
-        BogurtlenKGText.text = Mathf.Round(BogurtlenKG / 1000).ToString("F1") + " Tons BB";
-        BogurtlenAromaT.text = Mathf.Round(BogurtlenAroma / 1000000).ToString("F1") + "M BB AROMA";
-        CilekKGText.text = Mathf.Round(CilekKG / 1000).ToString("F1") + " Tons SB";
-        CilekAromaT.text = Mathf.Round(CilekAroma / 1000000).ToString("F1") + "M SB AROMA";
-        KirazKGText.text = Mathf.Round(KirazKG / 1000).ToString("F1") + " Tons CHERRY";
-        KirazAromaT.text = Mathf.Round(KirazAroma / 1000000).ToString("F1") + "M CHERRY AROMA";
-        KarpuzKGText.text = Mathf.Round(KarpuzKG / 1000).ToString("F1") + " Tons WM";
-        KarpuzAromaT.text = Mathf.Round(KarpuzAroma / 1000000).ToString("F1") + "M WM AROMA";
-        ElmaKGText.text = Mathf.Round(ElmaKG / 1000).ToString("F1") + " Tons APPLE";
-        ElmaAromaT.text = Mathf.Round(ElmaAroma / 1000000).ToString("F1") + "M APPLE AROMA";
-        UzumKGText.text = Mathf.Round(UzumKG / 1000).ToString("F1") + " Tons GRAPE";
-        UzumAromaT.text = Mathf.Round(UzumAroma / 1000000).ToString("F1") + "M GRAPE AROMA";
-        SeftaliKGText.text = Mathf.Round(SeftaliKG / 1000).ToString("F1") + " Tons PEACH";
-        SeftaliAromaT.text = Mathf.Round(SeftaliAroma / 1000000).ToString("F1") + "M PEACH AROMA";
-        ArmutKGText.text = Mathf.Round(ArmutKG / 1000).ToString("F1") + " Tons PEAR";
-        ArmutAromaT.text = Mathf.Round(ArmutAroma / 1000000).ToString("F1") + "M PEAR AROMA";
-        NarKGText.text = Mathf.Round(NarKG / 1000).ToString("F1") + " Tons PG";
-        NarAromaT.text = Mathf.Round(NarAroma / 1000000).ToString("F1") + "M PG AROMA";
+        AnanasKGText.text = (Mathf.Round(AnanasKG / 100f) / 10).ToString("F1") + " Tons PA";
+        AnanasAromaT.text = (Mathf.Round(AnanasAroma / 100000) / 10).ToString("F1") + "M PA AROMA";
+        BogurtlenKGText.text = (Mathf.Round(BogurtlenKG / 100f) / 10).ToString("F1") + " Tons BB";
+        BogurtlenAromaT.text = (Mathf.Round(BogurtlenAroma / 100000) / 10).ToString("F1") + "M BB AROMA";
+        CilekKGText.text = (Mathf.Round(CilekKG / 100f) / 10).ToString("F1") + " Tons SB";
+        CilekAromaT.text = (Mathf.Round(CilekAroma / 100000) / 10).ToString("F1") + "M SB AROMA";
+        KirazKGText.text = (Mathf.Round(KirazKG / 100f) / 10).ToString("F1") + " Tons CHERRY";
+        KirazAromaT.text = (Mathf.Round(KirazAroma / 100000) / 10).ToString("F1") + "M CHERRY AROMA";
+        KarpuzKGText.text = (Mathf.Round(KarpuzKG / 100f) / 10).ToString("F1") + " Tons WM";
+        KarpuzAromaT.text = (Mathf.Round(KarpuzAroma / 100000) / 10).ToString("F1") + "M WM AROMA";
+        ElmaKGText.text = (Mathf.Round(ElmaKG / 100f) / 10).ToString("F1") + " Tons APPLE";
+        ElmaAromaT.text = (Mathf.Round(ElmaAroma / 100000) / 10).ToString("F1") + "M APPLE AROMA";
+        UzumKGText.text = (Mathf.Round(UzumKG / 100f) / 10).ToString("F1") + " Tons GRAPE";
+        UzumAromaT.text = (Mathf.Round(UzumAroma / 100000) / 10).ToString("F1") + "M GRAPE AROMA";
+        SeftaliKGText.text = (Mathf.Round(SeftaliKG / 100f) / 10).ToString("F1") + " Tons PEACH";
+        SeftaliAromaT.text = (Mathf.Round(SeftaliAroma / 100000) / 10).ToString("F1") + "M PEACH AROMA";
+        ArmutKGText.text = (Mathf.Round(ArmutKG / 100f) / 10).ToString("F1") + " Tons PEAR";
+        ArmutAromaT.text = (Mathf.Round(ArmutAroma / 100000) / 10).ToString("F1") + "M PEAR AROMA";
+        NarKGText.text = (Mathf.Round(NarKG / 100f) / 10).ToString("F1") + " Tons PG";
+        NarAromaT.text = (Mathf.Round(NarAroma / 100000) / 10).ToString("F1") + "M PG AROMA";
 
 
     }

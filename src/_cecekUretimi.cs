@@ -155,8 +155,7 @@ public class IcecekUretimi : MonoBehaviour
         }
         // Each additive scores 40 at a 40% share and loses one point per percentage point away
         // from it; with a 60% share the result is 40 - 20 = 20. Toplam is filled on the previous
-        // frame by KatkiMaddeleriniHesapla, so these lag one frame, and all three sliders at zero
-        // give a division by zero.
+        // frame by KatkiMaddeleriniHesapla, so these lag one frame.
         KafeinTat = 40 - (int)Mathf.Abs(40-((Kafein.value)/Toplam) * 100);
         TatlandiriciTat = 40 - (int)Mathf.Abs(40 - ((Tatlandirici.value) / Toplam) * 100);
         KoruyucuTat = 40 - (int)Mathf.Abs(40 - ((Koruyucu.value) / Toplam) * 100);
@@ -339,7 +338,8 @@ public class IcecekUretimi : MonoBehaviour
     /// </summary>
     public void KatkiMaddeleriniHesapla()
     {
-        Toplam = Kafein.value+Tatlandirici.value+Koruyucu.value;
+        // The smallest float keeps all three sliders at zero from dividing by zero: each share is 0.
+        Toplam = Kafein.value+Tatlandirici.value+Koruyucu.value + float.Epsilon;
         KatkiMaddeleriYuzdeleri[0].text = "%" + (int)((Kafein.value / Toplam) * 100);
         KatkiMaddeleriYuzdeleri[1].text = "%" + (int)((Tatlandirici.value / Toplam) * 100);
         KatkiMaddeleriYuzdeleri[2].text = "%" + (int)((Koruyucu.value / Toplam) * 100);
@@ -450,8 +450,6 @@ public class IcecekUretimi : MonoBehaviour
         Sayfalar[3].SetActive(false);
         Sayfalar[0].SetActive(true);
         AcilanSayfa = 0;
-        // With all three sliders at zero, Toplam becomes zero and the additive percentages divide
-        // by zero until a slider moves.
         IcecekTadi = 0;
         icecektadig = 0;
         KatkiMaddesiTat = 0;
@@ -471,13 +469,13 @@ public class IcecekUretimi : MonoBehaviour
         switch (Type)
         {
             case 0:
-                icecektadig = Mathf.FloorToInt(18 - Mathf.Abs(4.1f - BagimliTat.value) * 2.2f) + Mathf.FloorToInt(18 - Mathf.Abs(3.4f - TatliEksi.value) * 2.2f) + Mathf.FloorToInt(18 - Mathf.Abs(2.2f - PH.value) * 2.4f) + Mathf.FloorToInt(18 - Mathf.Abs(8 - Gaz.value) * 2.4f) + (int)KatkiMaddesiTat + (int)Random.Range(1, 6 * gms.Ulkeler[0].GetComponent<Ulke>().ZorlukKatsayisi);
+                icecektadig = Mathf.FloorToInt(18 - Mathf.Abs(4.1f - BagimliTat.value) * 2.2f) + Mathf.FloorToInt(18 - Mathf.Abs(3.4f - TatliEksi.value) * 2.2f) + Mathf.FloorToInt(18 - Mathf.Abs(2.2f - PH.value) * 2.4f) + Mathf.FloorToInt(18 - Mathf.Abs(8 - Gaz.value) * 2.4f) + (int)Random.Range(1, 6 * gms.Ulkeler[0].GetComponent<Ulke>().ZorlukKatsayisi);
                 break;
             case 1:
-                icecektadig = Mathf.FloorToInt(20 - Mathf.Abs(6.8f - BagimliTat.value) * 2.2f) + Mathf.FloorToInt(20 - Mathf.Abs(7.1f - TatliEksi.value) * 1.9f) + Mathf.FloorToInt(20 - Mathf.Abs(4.1f - PH.value) * 2.3f) + Mathf.FloorToInt(20 - Mathf.Abs(2 - Gaz.value) * 1.9f) + (int)KatkiMaddesiTat + (int)Random.Range(0, 5 * gms.Ulkeler[0].GetComponent<Ulke>().ZorlukKatsayisi);
+                icecektadig = Mathf.FloorToInt(20 - Mathf.Abs(6.8f - BagimliTat.value) * 2.2f) + Mathf.FloorToInt(20 - Mathf.Abs(7.1f - TatliEksi.value) * 1.9f) + Mathf.FloorToInt(20 - Mathf.Abs(4.1f - PH.value) * 2.3f) + Mathf.FloorToInt(20 - Mathf.Abs(2 - Gaz.value) * 1.9f) + (int)Random.Range(0, 5 * gms.Ulkeler[0].GetComponent<Ulke>().ZorlukKatsayisi);
                 break;
             case 2:
-                icecektadig = Mathf.FloorToInt(18 - Mathf.Abs(3.6f - BagimliTat.value) * 2.2f) + Mathf.FloorToInt(18 - Mathf.Abs(2.4f - TatliEksi.value) * 2.2f) + Mathf.FloorToInt(18 - Mathf.Abs(6 - PH.value) * 1.6f) + Mathf.FloorToInt(18 - Mathf.Abs(2 - Gaz.value) * 1.6f) + (int)KatkiMaddesiTat + (int)Random.Range(1, 6 * gms.Ulkeler[0].GetComponent<Ulke>().ZorlukKatsayisi);
+                icecektadig = Mathf.FloorToInt(18 - Mathf.Abs(3.6f - BagimliTat.value) * 2.2f) + Mathf.FloorToInt(18 - Mathf.Abs(2.4f - TatliEksi.value) * 2.2f) + Mathf.FloorToInt(18 - Mathf.Abs(6 - PH.value) * 1.6f) + Mathf.FloorToInt(18 - Mathf.Abs(2 - Gaz.value) * 1.6f) + (int)Random.Range(1, 6 * gms.Ulkeler[0].GetComponent<Ulke>().ZorlukKatsayisi);
                 break;
         }
     }
@@ -517,8 +515,7 @@ public class IcecekUretimi : MonoBehaviour
         {
             BS.Mission3();
         }
-        // The final taste is the base score plus the additive bonus; when that bonus is already in
-        // icecektadig from production, it is counted twice.
+        // The final taste is the base score plus the additive bonus.
         IcecekTadi = icecektadig + (int)KatkiMaddesiTat;
 
         

@@ -78,7 +78,9 @@ public class ProductionTests
         Assert.Equal(0, s.ElmaKG);
         Assert.Equal(1230000, s.ElmaAroma);
         Assert.Equal("0.0 Tons APPLE", s.ElmaKGText.text);
-        Assert.Equal("1.0M APPLE AROMA", s.ElmaAromaT.text);
+        Assert.Equal("1.2M APPLE AROMA", s.ElmaAromaT.text);
+        Play.Run("Storage.ElmaKG = 1500");
+        Assert.Equal("1.5 Tons APPLE", s.ElmaKGText.text);
     }
 
     [Fact]
@@ -169,6 +171,16 @@ public class ProductionTests
         Play.Run("IcecekUretimi.Kafein = 0.4", "IcecekUretimi.Tatlandirici = 0.27", "IcecekUretimi.Koruyucu = 0.33", "wait 0.04");
         Assert.Equal(60 / 6.5f, iu.KatkiMaddesiTat, 2);
         Assert.Equal(72 + 9, iu.IcecekTadi);
+        // producing again keeps that bonus out of the base score, so the taste counts it once
+        Play.Get<Ulke>("Ulke0").ZorlukKatsayisi = 0;
+        iu.IcecegiOnayla();
+        Play.Run("wait 0.04");
+        Assert.Equal(72, iu.icecektadig);
+        Assert.Equal(72 + 9, iu.IcecekTadi);
+        // no additives at all: every share is 0, scored like any share off its ideal ((-60 - 27 - 42) / 2 / 6.5)
+        Play.Run("IcecekUretimi.Kafein = 0", "IcecekUretimi.Tatlandirici = 0", "IcecekUretimi.Koruyucu = 0", "wait 0.04");
+        Assert.Equal(0, iu.KatkiMaddeleri[0].fillAmount);
+        Assert.Equal(72 - 9, iu.IcecekTadi);
     }
 
     [Fact]
@@ -226,6 +238,7 @@ public class ProductionTests
         Play.Run("Arastirma.IcecekArastirmaSeviyesi = 4", "Arastirma.PazarlamaArastirmaSeviyesi = 5", "Arastirma.arastirmapuani = 150");
         Assert.Equal(new[] { 1f, 1f, 1f }, new[] { Play.Get<IcecekUretimi>().KafeinFlo, Play.Get<IcecekUretimi>().TatlandiriciFlo, Play.Get<IcecekUretimi>().KoruyucuFlo });
         Assert.True(Play.Get<NeededMaterials>().MaliyetArastirmasi);
+        Assert.Equal(.1f, Play.Get<IcecekUretme>().KatkiMaddesiArastirma);
         Assert.Equal(1.1f, a.RM4F);
         Assert.Equal(100, a.arastirmapuani);
     }
