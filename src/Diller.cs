@@ -33,7 +33,9 @@ public class Diller : MonoBehaviour {
 
     zaman zmn;
     void Start () {
-        iu = (GameObject.Find("Olaylar").GetComponent<IcecekUretimi>());
+        // Type 1 screens have no Olaylar object, and their Update does not use iu.
+        if (Type != 1)
+            iu = (GameObject.Find("Olaylar").GetComponent<IcecekUretimi>());
         // Only stored values 0 to 3 are accepted; anything else falls back to English, and a
         // missing key reads as 0.
         if (PlayerPrefs.GetInt("Dil") == 0 || PlayerPrefs.GetInt("Dil") == 1 || PlayerPrefs.GetInt("Dil") == 2 || PlayerPrefs.GetInt("Dil") == 3)

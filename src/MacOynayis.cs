@@ -101,9 +101,9 @@ public class MacOynayis : MonoBehaviour
         }
         Atakimi.text = TakimA;
         BTakimi.text = TakimB;
-        // Payout preview = odds × stake; Convert.ToInt32 throws on empty or non-numeric stake
-        // text.
-        Kazanc = Oran * System.Convert.ToInt32(KuponMiktari.text);
+        // Payout preview = odds × stake; an empty or non-numeric stake counts as 0.
+        int.TryParse(KuponMiktari.text, out int kupon);
+        Kazanc = Oran * kupon;
         KazancT.text = Kazanc + "$";
 
         // Forces normal time every frame, undoing the pause set in MaciKapat while this object is
@@ -178,7 +178,8 @@ public class MacOynayis : MonoBehaviour
         KuponMiktari.enabled = false;
         TahminButonu.GetComponent<Button>().enabled = false;
         // The stake is taken at kickoff with no check against available money.
-        Kamera.GetComponent<Company>().Para -= System.Convert.ToInt32(KuponMiktari.text);
+        int.TryParse(KuponMiktari.text, out int kupon);
+        Kamera.GetComponent<Company>().Para -= kupon;
         Source.PlayOneShot(Santra);
         Ses.SetActive(true);
     }
@@ -198,7 +199,8 @@ public class MacOynayis : MonoBehaviour
     }
     public void ParayiAl()
     {
-        Kamera.GetComponent<Company>().Para += Oran * System.Convert.ToInt32(KuponMiktari.text);
+        int.TryParse(KuponMiktari.text, out int kupon);
+        Kamera.GetComponent<Company>().Para += Oran * kupon;
         ParaCekildi = true;
         ParayıCek.interactable = false;
         Source.PlayOneShot(ParaSesi);

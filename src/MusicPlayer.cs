@@ -11,10 +11,10 @@ public class MusicPlayer : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        MpPlayer.clip = Clips[ClipInt];
         MpPlayer = gameObject.GetComponent<AudioSource>();
+        MpPlayer.clip = Clips[ClipInt];
         MpPlayer.Play();
-        MpPlayer.loop = true;
+        MpPlayer.loop = false;
         StartCoroutine(WaitForTrackTOend());
     }
 
@@ -26,7 +26,8 @@ public class MusicPlayer : MonoBehaviour
     }
 
     /// <summary>
-    /// Polls every 2 seconds, so a stopped track is noticed up to 2 seconds late.
+    /// Polls every 2 seconds, so a stopped track is noticed up to 2 seconds late; then plays the
+    /// next clip and waits for it in turn.
     /// </summary>
     IEnumerator WaitForTrackTOend()
     {
@@ -43,7 +44,9 @@ public class MusicPlayer : MonoBehaviour
         {
             ClipInt = 0;
         }
-        MpPlayer.loop = true;
+        MpPlayer.loop = false;
+        MpPlayer.clip = Clips[ClipInt];
         MpPlayer.Play();
+        StartCoroutine(WaitForTrackTOend());
     }
 }

@@ -29,13 +29,12 @@ public class PrestijSpawn : MonoBehaviour
     {
         // The int overload of Random.Range excludes its maximum, so the position uses index 0 to 7
         // and the rotation always uses index 0.
-        Instantiate(Prestiges[0], SpawnLocations[Random.Range(0, 8)].transform.position, SpawnLocations[Random.Range(0, 1)].transform.rotation);
-        // Found by its clone name; if several clones exist, Find may return a different one from
-        // the pickup just spawned.
-        GameObject.Find("TurkiyeP(Clone)").GetComponent<PrestijTopla>().anadil = RP.Ulke.value;
+        GameObject yeni = (GameObject)Instantiate(Prestiges[0], SpawnLocations[Random.Range(0, 8)].transform.position, SpawnLocations[Random.Range(0, 1)].transform.rotation);
+        // The pickup just spawned gets the country and the research flag, even while older ones exist.
+        yeni.GetComponent<PrestijTopla>().anadil = RP.Ulke.value;
         if(ResearchMarketing1)
         {
-            GameObject.Find("TurkiyeP(Clone)").GetComponent<PrestijTopla>().ResearchMarketing1 = true;
+            yeni.GetComponent<PrestijTopla>().ResearchMarketing1 = true;
         }
     }
 

@@ -65,9 +65,9 @@ public class PrestijTopla : MonoBehaviour
     public void OnMouseUp()
     {
         Arastirmaq.SesCikarUlan();
-        // Gain is 0.42/Nufus*100 of the country picked in the dropdown, not of anadil; a Nufus of
-        // 50 gives 0.84. Zero Nufus divides by zero.
-        GS.Ulkeler[anadil].GetComponent<Ulke>().Prestij = GS.Ulkeler[anadil].GetComponent<Ulke>().Prestij + 0.42f / (GS.Ulkeler[Reklam.Ulke.value].GetComponent<Ulke>().Nufus) * 100;
+        // Gain is 0.42/Nufus*100 of country anadil; a Nufus of 50 gives 0.84. Zero Nufus divides
+        // by zero.
+        GS.Ulkeler[anadil].GetComponent<Ulke>().Prestij = GS.Ulkeler[anadil].GetComponent<Ulke>().Prestij + 0.42f / (GS.Ulkeler[anadil].GetComponent<Ulke>().Nufus) * 100;
         Destroy(gameObject);
     }
 }

@@ -217,7 +217,7 @@ public class ReklamKodu : MonoBehaviour
                 ReklamFiyatiText.text =  ReklamFiyati + "K" + "/Day";
                 ReklamButonu.text = "Start Campaign";
                 GidecekPazarlamaPuaniText.text =  GidecekPazarlamaPuani + "k you need for this campaign.";
-                ReklamGunuText.text = ReklamGunu + " Weeks";
+                ReklamGunuText.text = ReklamGunu + (ReklamTuruDD.value == 0 ? " Weeks" : " Months");
             }
 
             if (DK.Dil == 1)
@@ -225,15 +225,15 @@ public class ReklamKodu : MonoBehaviour
                 ReklamFiyatiText.text = ReklamFiyati + "K" + "/Gün";
                 ReklamButonu.text = "Kampanyayı Başlat";
                 GidecekPazarlamaPuaniText.text = "Bu kampanya için " + GidecekPazarlamaPuani + "K'ya ihtiyacın var.";
-                ReklamGunuText.text = ReklamGunu + " Hafta";
+                ReklamGunuText.text = ReklamGunu + (ReklamTuruDD.value == 0 ? " Hafta" : " Ay");
             }
 
             if (DK.Dil == 2)
             {
                 ReklamFiyatiText.text = ReklamFiyati + "K" + "/Tag";
                 ReklamButonu.text = "Kampagne starten";
-                GidecekPazarlamaPuaniText.text = "Die Kampagne ist aktiv.";
-                ReklamGunuText.text = ReklamGunu + "Woche";
+                GidecekPazarlamaPuaniText.text = "Für diese Kampagne brauchst du " + GidecekPazarlamaPuani + "K.";
+                ReklamGunuText.text = ReklamGunu + (ReklamTuruDD.value == 0 ? " Woche" : " Monat");
             }
         }
         else
@@ -332,7 +332,7 @@ public class ReklamKodu : MonoBehaviour
     public void KarakterDegistir()
     {
         cmp = Kamera.GetComponent<Company>();
-        Sans = Random.Range(0, 1);
+        Sans = Random.Range(0, 2);
         KarakterMeslegiText.text =string.Empty;
         for (int i = 1; i <= 5; i++)
         {
@@ -673,15 +673,15 @@ public class ReklamKodu : MonoBehaviour
        if(!gs.Ulkeler[UlkeValue].GetComponent<Ulke>().ReklamVarMi)
         {
             GameObject.Find("Olaylar").GetComponent<Tutorial>().OhaTutorial(9);
-            // The country always counts down in days, and the length is always multiplied by 7,
-            // even in month mode.
-            gs.Ulkeler[UlkeValue].GetComponent<Ulke>().ReklamGunu = ReklamGunu * 7;
+            // The country counts down in days: 7 a week, or 30 a month in month mode, as the
+            // budget is computed.
+            gs.Ulkeler[UlkeValue].GetComponent<Ulke>().ReklamGunu = ReklamGunu * (ReklamTuruDD.value == 0 ? 7 : 30);
             // The daily price is handed over in K units, as shown on the label.
             gs.Ulkeler[UlkeValue].GetComponent<Ulke>().GunBoyuPara = ReklamFiyati;
 
             // Mission 2 needs a total above 100K. For example, 3K/day for 5 weeks is 3 * 5 * 7 =
             // 105.
-            if(ReklamFiyati*ReklamGunu*7>100&&AG.Level==2)
+            if(ReklamFiyati*ReklamGunu*(ReklamTuruDD.value == 0 ? 7 : 30)>100&&AG.Level==2)
             {
                 Bsr.Mission2();
                 AG.LevelAl();

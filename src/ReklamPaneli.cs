@@ -31,14 +31,13 @@ public class ReklamPaneli : MonoBehaviour
         Gorevler = Kamera.GetComponent<Gorevler>();
 
         ReklamTipi = 2;
+        // The goal starts at popularity; IsilaniT and BilinirlikilaniT switch it.
+        Hedef = 2;
     }
 
     void Update()
     {
 
-        // Hedef is reset to 2 at the top of every frame, so the value set by IsilaniT lasts only
-        // until the next Update and the Hedef == 1 branch below never runs.
-        Hedef = 2;
         // Cost is computed before this frame's multipliers are refreshed, so it trails a dropdown
         // change by one frame. Example: budget index 1 (2) × newspaper (300) × frequency index 2
         // (3) = 1800.

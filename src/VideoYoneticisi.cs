@@ -10,6 +10,7 @@ public class VideoYoneticisi : MonoBehaviour {
 	public Text[] Yazilar;
 	public Color Kirmizi;
 	public Color Beyaz;
+	GameObject clo;
 	
 	void Start () {
 		SagTaraf = this.gameObject;
@@ -25,7 +26,9 @@ public class VideoYoneticisi : MonoBehaviour {
 
 		Denetle ();
 
-		GameObject clo = (GameObject)Instantiate (Clones [CloneNumara],
+		// The entry shown before is replaced, not stacked.
+		Destroy (clo);
+		clo = (GameObject)Instantiate (Clones [CloneNumara],
 			SagTaraf.transform.position, Quaternion.identity);
 		clo.transform.parent = SagTaraf.transform;
 
