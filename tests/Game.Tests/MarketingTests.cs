@@ -1,5 +1,6 @@
 // Marketing and money (issue 8): advert campaigns, the older advert panel and marketing reputation,
 // the bank's deposits and loan, the fixed bank loans, football betting, prestige tokens.
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -68,6 +69,9 @@ public class MarketingTests
         popularite = ulke.Popularite;
         Day();
         Assert.InRange(ulke.Popularite, popularite + 1e-7f, 140f);
+        // confirmed in month mode, the campaign runs its 3 months of 30 days, as its budget counts them
+        Play.Run("UlkePaneliKodu.Value = 4", "GameStart.UlkeAc 2", "ReklamKodu.ReklamiOnayla");
+        Assert.Equal(3 * 30, Play.Get<Ulke>("Ulke4").ReklamGunu);
 
         Play.Run("ReklamKodu.ReklamiSil");
         Assert.False(rk.ReklamVar);
@@ -88,9 +92,10 @@ public class MarketingTests
         Play.Run("ReklamPaneli.InternetT", "wait 0.04");
         Assert.True(rp.InternetB.isOn);
         Assert.Equal(2 * 3 * 750, rp.maliyet);
-        Play.Run("ReklamPaneli.TelevizyonT", "ReklamPaneli.IsilaniT");
+        Play.Run("ReklamPaneli.TelevizyonT", "ReklamPaneli.IsilaniT", "wait 0.04");
         Assert.Equal(1, rp.ReklamTipi);
         Assert.False(rp.TelevizyonB.interactable);
+        Assert.True(rp.IsciReklamiB.isOn && !rp.BilinirlikReklamiB.isOn && !rp.TelevizyonReklami.activeSelf);
         Play.Run("ReklamPaneli.BilinirlikilaniT");
         Assert.True(rp.TelevizyonB.interactable);
         Assert.True(rp.BilinirlikReklamiB.isOn);
@@ -229,9 +234,10 @@ public class MarketingTests
         Ulke ulke = Play.Get<Ulke>("Ulke2");
         float gain = 0.42f / ulke.Nufus * 100;
         float prestij = ulke.Prestij;
-        Play.Run("ReklamPaneli.Ulke = 2", "PrestijSpawn.TurkiyePrestij");
-        Assert.Equal(2, Play.Get<PrestijTopla>("TurkiyeP(Clone)").anadil);
-        Play.Run("click TurkiyeP(Clone)");
+        Play.Run("ReklamPaneli.Ulke = 3", "PrestijSpawn.TurkiyePrestij", "ReklamPaneli.Ulke = 2", "PrestijSpawn.TurkiyePrestij");
+        // a token spawned while another is out gets its own country
+        Assert.Equal(new[] { 3, 2 }, EngineLoop.Objects.Where(o => o.name == "TurkiyeP(Clone)").Select(o => o.GetComponent<PrestijTopla>().anadil));
+        Play.Run("click TurkiyeP(Clone)", "click TurkiyeP(Clone)");
         Assert.Null(GameObject.Find("TurkiyeP(Clone)"));
         Assert.Equal(prestij + gain, ulke.Prestij, 6);
 
@@ -302,5 +308,9 @@ public class MarketingTests
         float para = Para;
         Play.Run("MacOynayis.ParayiAl");
         Assert.Equal(para + 400, Para);
+        // an emptied stake field stakes nothing, and the match clock runs on
+        Play.Run("MacOynayis.KuponMiktari =", "MacOynayis.MaciBaslat", "wait 1");
+        Assert.Equal(("0$", para + 400), (mac.KazancT.text, Para));
+        Assert.True(mac.Dakika > 0);
     }
 }

@@ -101,6 +101,24 @@ public class MenuSaveTests
     }
 
     [Fact]
+    public void MusicFindsItsOwnSourceAndPlaysOnAfterEachTrackEnds()
+    {
+        PlayerPrefs.DeleteAll();
+        EngineLoop.Reset(); Scenes.Install(); EngineLoop.LoadNow(Scenes.Menu);
+        MusicPlayer mp = Play.Get<MusicPlayer>("Müzik");
+        mp.MpPlayer = null; // left to the component lookup
+        Play.Run("wait 0.02");
+        AudioSource source = mp.GetComponent<AudioSource>();
+        Assert.True(source.isPlaying && !source.loop);
+        for (int i = 0; i < 2; i++)
+        {
+            source.isPlaying = false; // the track ends
+            Play.Run("wait 2.1");
+            Assert.True(source.isPlaying);
+        }
+    }
+
+    [Fact]
     public void HowToPlayPanelsVideosClonesAndGifWork()
     {
         Play.Start(Scenes.Menu);
@@ -121,6 +139,9 @@ public class MenuSaveTests
         Play.Run("VideoYoneticisi.Clonela 1");
         Assert.Equal("Clone1(Clone)", vy.transform.GetChild(0).gameObject.name);
         Assert.Equal(vy.Kirmizi, vy.Butonlar[1].image.color);
+        Play.Run("VideoYoneticisi.Clonela 2", "VideoYoneticisi.Clonela 2");
+        Assert.Equal("Clone2(Clone)", vy.transform.GetChild(0).gameObject.name);
+        Assert.Equal(1, vy.transform.childCount);
 
         GifPlayer gif = Play.Get<GifPlayer>("GifPlayer");
         int frame = gif.GifInt;
@@ -226,6 +247,19 @@ public class MenuSaveTests
         Assert.StartsWith("*You have gone bankrupt", dl.Battin.text);
         Assert.Equal(("365 days", "Start Campaign"), (bank.GunText.text, ads.ReklamButonu.text));
         Assert.Equal("You haven't got enough money!", Play.Get<FruitManager>().Mesaj.text);
+    }
+
+    [Fact]
+    public void DillerTranslatesAScreenWithoutOlaylar()
+    {
+        Play.Start(Scenes.HowToPlay);
+        Diller dl = new GameObject("Dil").AddComponent<Diller>();
+        dl.Type = 1;
+        dl.DilDD = new GameObject("DilDD").AddComponent<Dropdown>();
+        dl.Textler = new[] { new GameObject("Yazi").AddComponent<Text>() };
+        (dl.IngilizceYazilar, dl.TurkceYazilar, dl.TurkceYazilarPRO) = (new[] { "Start" }, new[] { "Başla" }, new string[0]);
+        Play.Run("wait 0.02");
+        Assert.Equal("Start", dl.Textler[0].text);
     }
 
     [Fact]
