@@ -114,9 +114,9 @@ public class UlkePaneliKodu : MonoBehaviour
             SalesManagerToggle.isOn = false;
         }
 
-        // Blank or space-only text is reset to "0" before the int.Parse calls further down; other
-        // non-numeric text is not caught here.
-        if(SiseSayisiGir.text== string.Empty || SiseSayisiGir.text == " " || SiseSayisiGir.text == "   ")
+        // Blank, space-only or other non-numeric text is reset to "0" before the int.Parse calls
+        // further down.
+        if(SiseSayisiGir.text== string.Empty || SiseSayisiGir.text == " " || SiseSayisiGir.text == "   " || !int.TryParse(SiseSayisiGir.text, out int sayi))
         {
             SiseSayisiGir.text="0";
         }

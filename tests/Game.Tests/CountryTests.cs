@@ -44,6 +44,8 @@ public class CountryTests
         Assert.True(gs.UlkePaneliYeni.activeSelf);
         Assert.Equal("Ulke7", Play.Get<UlkePaneliKodu>().UlkeIsmiText.text);
 
+        Play.Run("UlkePaneliKodu.SiseSayisiGir = abc", "wait 0.02");   // typed text that is no number reads 0
+        Assert.Equal("0", Play.Get<UlkePaneliKodu>().SiseSayisiGir.text);
         Play.Get<UlkePaneliKodu>().SiseSayisiGir.text = "";   // the bottle count cleared, then the panel closed
         Play.Run("GameStart.Close");
         Assert.True(gs.UlkePaneliYonetimi.activeSelf && !gs.UlkePaneliYeni.activeSelf);

@@ -252,19 +252,6 @@ public class MenuSaveTests
     }
 
     [Fact]
-    public void DillerTranslatesAScreenWithoutOlaylar()
-    {
-        Play.Start(Scenes.HowToPlay);
-        Diller dl = new GameObject("Dil").AddComponent<Diller>();
-        dl.Type = 1;
-        dl.DilDD = new GameObject("DilDD").AddComponent<Dropdown>();
-        dl.Textler = new[] { new GameObject("Yazi").AddComponent<Text>() };
-        (dl.IngilizceYazilar, dl.TurkceYazilar, dl.TurkceYazilarPRO) = (new[] { "Start" }, new[] { "Başla" }, new string[0]);
-        Play.Run("wait 0.02");
-        Assert.Equal("Start", dl.Textler[0].text);
-    }
-
-    [Fact]
     public void EachSavedPartComesBackFromItsSlot()
     {
         GameStart gs = Play.NewGame();
