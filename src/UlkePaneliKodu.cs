@@ -116,7 +116,7 @@ public class UlkePaneliKodu : MonoBehaviour
 
         // Blank, space-only or other non-numeric text is reset to "0" before the int.Parse calls
         // further down.
-        if(SiseSayisiGir.text== string.Empty || SiseSayisiGir.text == " " || SiseSayisiGir.text == "   " || !int.TryParse(SiseSayisiGir.text, out int sayi))
+        if(!int.TryParse(SiseSayisiGir.text, out _))
         {
             SiseSayisiGir.text="0";
         }
