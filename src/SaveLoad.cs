@@ -356,7 +356,7 @@ public class SaveLoad : MonoBehaviour {
         RK.ReklamKalitesiDP.value = PlayerPrefs.GetInt("ReklamKalitesiDP" + a);
         RK.ReklamTuru = PlayerPrefs.GetInt("ReklamTürü" + a);
         // Any stored value other than 0 becomes true.
-        RK.ReklamVar = (PlayerPrefs.GetInt("ReklamVar" + a) == 0) ? RK.ReklamVar = false : RK.ReklamVar = true;
+        RK.ReklamVar = PlayerPrefs.GetInt("ReklamVar" + a) != 0;
         Chrc.Exp = (PlayerPrefs.GetInt("Exp" + a));
         Chrc.MaksExp = PlayerPrefs.GetInt("MaxExp" + a);
         Chrc.KarakterLeveli = PlayerPrefs.GetInt("KarakterLeveli" + a);
@@ -428,7 +428,7 @@ public class SaveLoad : MonoBehaviour {
         Depo.ArmutKG = (PlayerPrefs.GetInt("ArmutKG" + a));
         Depo.ArmutAroma = (PlayerPrefs.GetInt("ArmutAroma" + a));
         banka.GunSayisi = PlayerPrefs.GetInt("GünSayısı" + a);
-        banka.BorcAktifMi = (PlayerPrefs.GetInt("BorçAktif" + a) == 0) ? banka.BorcAktifMi = false : banka.BorcAktifMi = true;
+        banka.BorcAktifMi = PlayerPrefs.GetInt("BorçAktif" + a) != 0;
         banka.Faiz = PlayerPrefs.GetInt("SlotFaiz" + a);
         icecek.IcecekTadi = (PlayerPrefs.GetInt("Tat" + a));
         icecek.AcilanSayfa = PlayerPrefs.GetInt("AçılıSayfa" + a);
@@ -439,7 +439,7 @@ public class SaveLoad : MonoBehaviour {
         icecek.KafeindenGelen = (PlayerPrefs.GetInt("Kafein" + a));
         icecek.KoruyucudanGelen = (PlayerPrefs.GetInt("Koruyucu" + a));
         icecek.TatlandiricidanGelen = (PlayerPrefs.GetInt("Tatlandırıcı" + a));
-        NM.UretimBasladi = (PlayerPrefs.GetInt("UretimBasladi" + a) == 0) ? NM.UretimBasladi = false : NM.UretimBasladi = true;
+        NM.UretimBasladi = PlayerPrefs.GetInt("UretimBasladi" + a) != 0;
         icecek.NamesI[0].text = (PlayerPrefs.GetString("IcecekIsmi" + a));
         icecek.NamesI[1].text = (PlayerPrefs.GetString("IcecekIsmi2" + a));
         // The aroma dropdown is set from "xxx" and then from "Aroma1". Both keys were saved from
@@ -462,7 +462,7 @@ public class SaveLoad : MonoBehaviour {
         {
             Fabrikalar[i].GetComponent<Fabrika>().FabrikaSeviyesi = PlayerPrefs.GetInt(i + " " + a + "FabrikaSeviyesi");
             Fabrikalar[i].GetComponent<Fabrika>().KalanGun = PlayerPrefs.GetInt(i + " " + a + "KalanGün");
-            Fabrikalar[i].GetComponent<Fabrika>().Yukseltiliyormu = (PlayerPrefs.GetInt(i + " " + a + "YükseltiliyorMu") == 0) ? Fabrikalar[i].GetComponent<Fabrika>().Yukseltiliyormu = false : Fabrikalar[i].GetComponent<Fabrika>().Yukseltiliyormu = true;
+            Fabrikalar[i].GetComponent<Fabrika>().Yukseltiliyormu = PlayerPrefs.GetInt(i + " " + a + "YükseltiliyorMu") != 0;
             Fabrikalar[i].GetComponent<Fabrika>().YukseltmeFillAmount = PlayerPrefs.GetFloat(i + " " + a + "FillAmount");
             Fabrikalar[i].GetComponent<Fabrika>().Repair = PlayerPrefs.GetInt(i + " " + a + "İşçiSayısı");
             Fabrikalar[i].GetComponent<Fabrika>().DepoLimit = PlayerPrefs.GetInt(i + " " + a + "DepoLimit");
@@ -522,10 +522,10 @@ public class SaveLoad : MonoBehaviour {
             OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().SiseSayisiGirilen = (PlayerPrefs.GetInt(OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().UlkeIsmi + a + "SiseSayisiGirilen"));
             OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().SatisDenetleyicisi = (PlayerPrefs.GetInt(OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().UlkeIsmi + a + "SatışDenetleyici"));
             OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().Popularite = (PlayerPrefs.GetFloat(OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().UlkeIsmi + a + "Popülarite"));
-            OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().ReklamVarMi = (PlayerPrefs.GetInt(OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().UlkeIsmi + a + "ReklamVarMi") == 0) ? OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().ReklamVarMi = false : OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().ReklamVarMi = true;
-            OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().Autosell = (PlayerPrefs.GetInt(OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().UlkeIsmi + a + "Autosell") == 0) ? OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().Autosell = false : OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().Autosell = true;
-            OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().OtomatikReklamOlustur = (PlayerPrefs.GetInt(OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().UlkeIsmi + a + "OtomatikReklam") == 0) ? OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().OtomatikReklamOlustur = false : OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().OtomatikReklamOlustur = true;
-            OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().CekIcecegi = (PlayerPrefs.GetInt(OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().UlkeIsmi + a + "Çekİçeceği") == 0) ? OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().CekIcecegi = false : OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().CekIcecegi = true;
+            OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().ReklamVarMi = PlayerPrefs.GetInt(OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().UlkeIsmi + a + "ReklamVarMi") != 0;
+            OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().Autosell = PlayerPrefs.GetInt(OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().UlkeIsmi + a + "Autosell") != 0;
+            OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().OtomatikReklamOlustur = PlayerPrefs.GetInt(OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().UlkeIsmi + a + "OtomatikReklam") != 0;
+            OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().CekIcecegi = PlayerPrefs.GetInt(OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().UlkeIsmi + a + "Çekİçeceği") != 0;
             // SatilanMiktar is read a second time with the same key as above, so the earlier
             // assignment has no lasting effect.
             OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().SatilanMiktar = (PlayerPrefs.GetInt(OyunBaslangic.Ulkeler[i].GetComponent<Ulke>().UlkeIsmi + a + "SatılanMiktar"));
