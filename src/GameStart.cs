@@ -49,11 +49,11 @@ public class GameStart : MonoBehaviour {
     public Text OyuncuIsmiVol123;
     public GameObject[] Ulkeler;
     public GameObject[] Fabrikalar;
-    public int BerkerinAq;
+    public int SeciliUlkeNo;
     public int FabrikaPuani;
     public int FabrikaSayisi;
     public Text FabrikaSayisiText;
-    public float Kullanilacak;
+    public float BilinenNufus;
 
     public int PatronResmiInt;
     public Image PatronResmi;
@@ -111,12 +111,11 @@ public class GameStart : MonoBehaviour {
         OD.SliderSes.value = PlayerPrefs.GetFloat("Ses");
         AR = Kamera.GetComponent<AylıkRapor>();
         upk = Kamera.GetComponent<UlkePaneliKodu>();
-        zmn = Kamera.GetComponent<zaman>();
+        zamankodu = Kamera.GetComponent<zaman>();
         FabrikalarVoid();
         arastirma = Kamera.GetComponent<Arastirma>();
         TarimPanelleriObje.SetActive(false);
 
-        zamankodu = Kamera.GetComponent<zaman>();
         YokOlacaklar.SetActive(false);
         YokOlacaklar2.SetActive(false);
 
@@ -144,7 +143,7 @@ public class GameStart : MonoBehaviour {
         }
         // Hour 25 is assigned here and in the other places where time is started or resumed. Those
         // places rely on it having the same effect.
-        zmn.saat = 25;
+        zamankodu.saat = 25;
 
     }
 
@@ -204,7 +203,7 @@ public class GameStart : MonoBehaviour {
         if (zamankodu.gun == 5 && zamankodu.yil == 1970 && zamankodu.ay == 1)
         {
             Sirket.ZamanHizi = 0;
-            zmn.saat = 25;
+            zamankodu.saat = 25;
         }
 
         // Day 5 of January 1970 is treated as the real start. Because this runs every frame for
@@ -410,10 +409,10 @@ public class GameStart : MonoBehaviour {
 
         FabrikaSayisiText.text = FabrikaSayisi + "/" + Fabrikalar.Length;
 
-        // Kullanilacak is used here as a percentage of world population. For example, a known
+        // BilinenNufus is used here as a percentage of world population. For example, a known
         // population of 30 out of 120 gives 25. With DunyaNufusu still 0 the result is NaN, and
         // the threshold checks above then fail silently.
-        DunyaNufusuBilinen = Kullanilacak / DunyaNufusu * 100;
+        DunyaNufusuBilinen = BilinenNufus / DunyaNufusu * 100;
     }
 
     public GameObject Sirket2;
@@ -428,7 +427,7 @@ public class GameStart : MonoBehaviour {
     {
        
 
-        zmn.saat = 25;
+        zamankodu.saat = 25;
 
         // This whole setup block only runs when SaveLoadBool2 is 0, so loading a game keeps the
         // saved factory levels and country stats.
@@ -691,8 +690,9 @@ public class GameStart : MonoBehaviour {
                 FabrikaIkonlari[i].GetComponent<BoxCollider>().enabled = false;
             }
 
-            // Countries are refreshed once, on the first panel opened, and Lanet then stays true.
-            if (Lanet == false)
+            // Countries are refreshed once, on the first panel opened, and UlkelerYenilendi then stays
+            // true.
+            if (UlkelerYenilendi == false)
             {
                 for (int i = 0; i < Ulkeler.Length; i++)
                 {
@@ -703,7 +703,7 @@ public class GameStart : MonoBehaviour {
                     Ulkeler[i].GetComponent<Ulke>().KesinlikleOyledir();
                 }
 
-                Lanet = true;
+                UlkelerYenilendi = true;
             }
         }
     }
@@ -721,7 +721,7 @@ public class GameStart : MonoBehaviour {
 
     public GameObject DigerSirketler;
 
-    public bool Lanet;
+    public bool UlkelerYenilendi;
 
     public GameObject[] Sirketler;
 
@@ -843,13 +843,13 @@ public class GameStart : MonoBehaviour {
     // PAZAR PAYI
 
     public float PazarpayiToplam;
-    public float kullanilacak;
+    public float PazarPayiNufusToplami;
     public float PazarpayiYuzde;
 
     public float CompanyImageYuzde;
 
     public float CompanyImageToplam;
-    public float Kullanilacak2;
+    public float ImajNufusToplami;
 
     public string[] FabrikaNumaralari;
     public GameObject FabrikaPaneli;
@@ -990,7 +990,7 @@ public class GameStart : MonoBehaviour {
     {
         Close();
 
-        Kamera.GetComponent<UlkePaneliKodu>().Value = BerkerinAq;
+        Kamera.GetComponent<UlkePaneliKodu>().Value = SeciliUlkeNo;
         UlkePaneliYonetimi.SetActive(true);
         AcikMi = true;
         for (int i = 0; i < FabrikaIkonlari.Length; i++)
@@ -1023,8 +1023,8 @@ public class GameStart : MonoBehaviour {
 
                 Kamera.GetComponent<UlkePaneliKodu>().MakeGraph();
 
-                Kamera.GetComponent<UlkePaneliKodu>().AutoSellToggle.isOn = Ulkeler[BerkerinAq].GetComponent<Ulke>().IndirimVarMi;
-                Kamera.GetComponent<UlkePaneliKodu>().SalesManagerToggle.isOn = Ulkeler[BerkerinAq].GetComponent<Ulke>().SatisMenajeri;
+                Kamera.GetComponent<UlkePaneliKodu>().AutoSellToggle.isOn = Ulkeler[SeciliUlkeNo].GetComponent<Ulke>().IndirimVarMi;
+                Kamera.GetComponent<UlkePaneliKodu>().SalesManagerToggle.isOn = Ulkeler[SeciliUlkeNo].GetComponent<Ulke>().SatisMenajeri;
             }
             if (a == 1)
             {
@@ -1032,15 +1032,15 @@ public class GameStart : MonoBehaviour {
 
                 // Country 25 uses the agriculture panel at index 14. Every other country uses the
                 // panel at its own index.
-                if (BerkerinAq == 25)
+                if (SeciliUlkeNo == 25)
                 {
                     TarimGO[14].SetActive(true);
                     TarimGO[14].transform.localPosition = new Vector3(0, 0, 0);
                 }
                 else
                 {
-                    TarimGO[BerkerinAq].SetActive(true);
-                    TarimGO[BerkerinAq].transform.localPosition = new Vector3(0, 0, 0);
+                    TarimGO[SeciliUlkeNo].SetActive(true);
+                    TarimGO[SeciliUlkeNo].transform.localPosition = new Vector3(0, 0, 0);
                 }
             }
             if (a == 2)
@@ -1071,12 +1071,12 @@ public class GameStart : MonoBehaviour {
     /// </summary>
     public void UlkelerDunyaNufusu()
     {
-        Kullanilacak = 0;
+        BilinenNufus = 0;
         DunyaNufusu = 0;
 
         for (int i = 0; i < Ulkeler.Length; i++)
         {
-            Kullanilacak += Ulkeler[i].GetComponent<Ulke>().BilinenUlke;
+            BilinenNufus += Ulkeler[i].GetComponent<Ulke>().BilinenUlke;
             DunyaNufusu += Ulkeler[i].GetComponent<Ulke>().Nufus;
         }
     }
@@ -1084,7 +1084,7 @@ public class GameStart : MonoBehaviour {
     public void UlkelerPazarPayi()
     {
         PazarpayiToplam = 0;
-        kullanilacak = 0;
+        PazarPayiNufusToplami = 0;
 
         // Index 25 is skipped here as it is in the other country loops, but the DunyaNufusu
         // divisor is summed over every country, index 25 included, in UlkelerDunyaNufusu. Its
@@ -1096,21 +1096,21 @@ public class GameStart : MonoBehaviour {
                 i = 26;
             }
 
-            kullanilacak += Ulkeler[i].GetComponent<Ulke>().BizimSirketPazarPayiYuzde * Ulkeler[i].GetComponent<Ulke>().Nufus;
+            PazarPayiNufusToplami += Ulkeler[i].GetComponent<Ulke>().BizimSirketPazarPayiYuzde * Ulkeler[i].GetComponent<Ulke>().Nufus;
         }
 
         // This is a population-weighted average of the per-country share. For example, a 20% share
         // in a country of 50 and 0% in a country of 150 gives 20*50/200 = 5. If UlkelerDunyaNufusu
         // has not run yet, DunyaNufusu is 0 and the division by zero yields NaN or Infinity rather
         // than throwing.
-        PazarpayiYuzde = kullanilacak / DunyaNufusu;
+        PazarpayiYuzde = PazarPayiNufusToplami / DunyaNufusu;
     }
 
     public void UlkelerCompanyImage()
     {
 
         CompanyImageToplam = 0;
-        Kullanilacak2 = 0;
+        ImajNufusToplami = 0;
 
         for (int i = 0; i < Ulkeler.Length; i++)
         {
@@ -1121,12 +1121,12 @@ public class GameStart : MonoBehaviour {
 
             // Aktiflik is scaled by 100 so the result reads as a percentage. For example, Aktiflik
             // 0.5 in a country of 100 out of a world of 400 gives 0.5*100*100/400 = 12.5.
-            Kullanilacak2 += Ulkeler[i].GetComponent<Ulke>().Aktiflik * 100 * Ulkeler[i].GetComponent<Ulke>().Nufus;
+            ImajNufusToplami += Ulkeler[i].GetComponent<Ulke>().Aktiflik * 100 * Ulkeler[i].GetComponent<Ulke>().Nufus;
         }
 
         // This shares the DunyaNufusu divisor with the market-share average, so UlkelerDunyaNufusu
         // must have run first or the result is NaN or Infinity.
-        CompanyImageYuzde = Kullanilacak2 / DunyaNufusu;
+        CompanyImageYuzde = ImajNufusToplami / DunyaNufusu;
     }
 
     /// <summary>
@@ -1313,7 +1313,6 @@ public class GameStart : MonoBehaviour {
     public Button LoadButton;
 
     public GameObject[] Arastirmalar;
-    private zaman zmn;
 
     public int YuklenecekLevel;
 

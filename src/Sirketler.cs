@@ -15,7 +15,7 @@ public class Sirketler : MonoBehaviour
     public List<Sprite> Logolar = new List<Sprite>();
     public int BaslangicSeviyesi;
     public int[] OdakPuanlari;
-    public int adasd;
+    public int EnYuksekOdakPuani;
     public float tecrubemax=100;
     public string MainUlke;
     public GameObject Kamera;
@@ -90,16 +90,16 @@ public class Sirketler : MonoBehaviour
         {
             OdakPuanlari[random] = 5;
         }
-        adasd = OdakPuanlari[random];
+        EnYuksekOdakPuani = OdakPuanlari[random];
         for(int i = 0;i<5;i++)
         {
             if(i == random)
             {
                 continue;
             }
-            // Other slots get adasd-2 to adasd (upper bound exclusive), floored at 0; e.g. adasd 4
-            // gives 2, 3 or 4.
-            OdakPuanlari[i] = UnityEngine.Random.Range(adasd-2, adasd + 1);
+            // Other slots get EnYuksekOdakPuani-2 to EnYuksekOdakPuani (upper bound exclusive), floored
+            // at 0; e.g. 4 gives 2, 3 or 4.
+            OdakPuanlari[i] = UnityEngine.Random.Range(EnYuksekOdakPuani-2, EnYuksekOdakPuani + 1);
             if(OdakPuanlari[i]<0)
             {
                 OdakPuanlari[i] = 0;

@@ -61,7 +61,7 @@ public class UlkePaneliAc : MonoBehaviour
 	public void UlkeAc()
 	{
 		this.Kaynak.PlayOneShot(this.Tikirti);
-		this.Kod.BerkerinAq = System.Array.IndexOf(this.Kod.Ulkeler, this.Ulke);
+		this.Kod.SeciliUlkeNo = System.Array.IndexOf(this.Kod.Ulkeler, this.Ulke);
 		// Opening a country hides the YokOlacaklar2 group, and UlkeKapat shows it again, so the
 		// two calls must stay paired.
 		this.Kod.YokOlacaklar2.SetActive(false);

@@ -38,7 +38,7 @@ public class CountryTests
     {
         GameStart gs = Game();
         Play.Run("click UlkeMarker7", "GameStart.UlkeAcmayiAc");
-        Assert.Equal(7, gs.BerkerinAq);
+        Assert.Equal(7, gs.SeciliUlkeNo);
         Assert.True(gs.UlkePaneliYonetimi.activeSelf);
         Play.Run("GameStart.UlkeAc 0");
         Assert.True(gs.UlkePaneliYeni.activeSelf);

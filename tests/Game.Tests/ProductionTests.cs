@@ -256,7 +256,7 @@ public class ProductionTests
         Play.Run("Tarim0/Tarim.CloseMeyve");
         Assert.Equal(5000, t.Meyve[1].transform.localPosition.x);
         // country 25 uses the farm at 14
-        Play.Run("GameStart.Close", "GameStart.BerkerinAq = 25", "GameStart.UlkeAc 1");
+        Play.Run("GameStart.Close", "GameStart.SeciliUlkeNo = 25", "GameStart.UlkeAc 1");
         Assert.NotNull(GameObject.Find("Tarim14"));
     }
 }
