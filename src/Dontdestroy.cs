@@ -8,6 +8,6 @@ public class Dontdestroy : MonoBehaviour
     void Update()
     {
         // Repeating this every frame changes nothing once the object is already kept.
-        DontDestroyOnLoad(gameObject.transform.gameObject);
+        DontDestroyOnLoad(gameObject);
     }
 }

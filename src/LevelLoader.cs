@@ -36,8 +36,6 @@ public class LevelLoader : MonoBehaviour
     }
     void Start()
     {
-        int SaveLoadBool2 = PlayerPrefs.GetInt("SaveLoadBool2", 0);
-        int İlkKaydımT = PlayerPrefs.GetInt("SaveLoadBool1", 0);
         MuzikSlider.maxValue = 1;
         DilDrop.value = PlayerPrefs.GetInt("Dil");
         // Saved volumes are restored only once a slot's "Yil" key is non-zero; until then the sliders
@@ -74,7 +72,7 @@ public class LevelLoader : MonoBehaviour
             PlayerPrefs.SetInt("SaveLoadBool", 1);
             PlayerPrefs.SetInt("SaveLoadBool2", 1);
 
-            AsyncOperation asyncOperation = SceneManager.LoadSceneAsync(1);
+            SceneManager.LoadSceneAsync(1);
             PlayerPrefs.SetInt("YeniSaveSistemi",1);
 
         }

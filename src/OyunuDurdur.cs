@@ -63,7 +63,7 @@ public class OyunuDurdur : MonoBehaviour
             {
                 Yuklendi = true;
                 GS.OyunaBasla();
-                StartCoroutine(Example());
+                StartCoroutine(KayitliOyunuYukle());
             }
             YuklemeButonu.SetActive(true);
         }
@@ -170,7 +170,7 @@ public class OyunuDurdur : MonoBehaviour
         DurdurmaPaneli.SetActive(true);
         
     }
-    IEnumerator Example()
+    IEnumerator KayitliOyunuYukle()
     {
         
         // Uses real time, so the wait still ends while the time speed is 0.

@@ -360,7 +360,7 @@ public class zaman : MonoBehaviour {
 
             if ((fabrika.CasuslukPuani < 100.5f))
             {
-                fabrika.CasuslukPuani += (1 * Random.Range(0.1f, 1.0f) * casusluk);
+                fabrika.CasuslukPuani += Random.Range(0.1f, 1.0f) * casusluk;
             }
             else
             {
