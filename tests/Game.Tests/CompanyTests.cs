@@ -1,4 +1,5 @@
-// Issue 4: create the company, the clock, the quarterly report, money and bankruptcy, panels and map modes.
+// Company and time: create the company, the clock, the quarterly report, money and bankruptcy, panels and
+// map modes.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Menu, music, how-to-play, the GUI animator demo, pause, save and load, language (issue 9).
+// Menu, music, how-to-play, the GUI animator demo, pause, save and load, language.
 using System;
 using System.IO;
 using System.Linq;

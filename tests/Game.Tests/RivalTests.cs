@@ -1,4 +1,4 @@
-// Rivals, missions and achievements, tutorial, event log, help popups, character card (issue 10: R1-R4).
+// Rivals, missions and achievements, tutorial, event log, help popups, character card.
 using System;
 using System.IO;
 using System.Linq;
