@@ -15,7 +15,7 @@ public class MusicPlayer : MonoBehaviour
         MpPlayer.clip = Clips[ClipInt];
         MpPlayer.Play();
         MpPlayer.loop = false;
-        StartCoroutine(WaitForTrackTOend());
+        StartCoroutine(WaitForTrackToEnd());
     }
 
     // Update is called once per frame
@@ -29,7 +29,7 @@ public class MusicPlayer : MonoBehaviour
     /// Polls every 2 seconds, so a stopped track is noticed up to 2 seconds late; then plays the
     /// next clip and waits for it in turn.
     /// </summary>
-    IEnumerator WaitForTrackTOend()
+    IEnumerator WaitForTrackToEnd()
     {
         while (MpPlayer.isPlaying)
         {
@@ -47,6 +47,6 @@ public class MusicPlayer : MonoBehaviour
         MpPlayer.loop = false;
         MpPlayer.clip = Clips[ClipInt];
         MpPlayer.Play();
-        StartCoroutine(WaitForTrackTOend());
+        StartCoroutine(WaitForTrackToEnd());
     }
 }

@@ -35,10 +35,10 @@ public class Outliner : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // At 7 or more, Lanet is skipped, and boxes it has already turned on stay on.
+        // At 7 or more, KutulariAc is skipped, and boxes it has already turned on stay on.
         if(DolulukSayisi < 7)
         {
-            Lanet();
+            KutulariAc();
         }
 
         if(MarketBoolu)
@@ -71,7 +71,7 @@ public class Outliner : MonoBehaviour
     /// <summary>
     /// Only ever turns boxes on, never off, so lowering DolulukSayisi does not hide any.
     /// </summary>
-    void Lanet()
+    void KutulariAc()
     {
         if(DolulukSayisi>0)
         {
