@@ -41,13 +41,13 @@ public class GA_FREE_Demo00 : MonoBehaviour
         GameObject go = GameObject.Find("Panel (Middle Center)");
         // The panel is found by name. If it is missing, both moves are skipped, but the next scene
         // still loads.
-        if ((bool)go)
+        if (go)
         {
             GUIAnimSystemFREE.Instance.MoveIn(go.transform, true);
         }
         // Show for 3 seconds
         yield return new WaitForSeconds(3.0f);
-        if ((bool)go)
+        if (go)
         {
             GUIAnimSystemFREE.Instance.MoveOut(go.transform, true);
         }

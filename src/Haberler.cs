@@ -47,9 +47,9 @@ public class Haberler : MonoBehaviour {
 	}
 	void Update () {
 
-		OyunSuresi += 1 * Time.deltaTime;
-		Olimpiyat+=1 * Time.deltaTime;
-		LanetOlasiAvrupaBirligi += 1 * Time.deltaTime;
+		OyunSuresi += Time.deltaTime;
+		Olimpiyat+=Time.deltaTime;
+		LanetOlasiAvrupaBirligi += Time.deltaTime;
 		
 		// Grows by about 1.05 per second on average, so a new headline fires about every 10
 		// seconds.

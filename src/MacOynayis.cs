@@ -176,7 +176,7 @@ public class MacOynayis : MonoBehaviour
         ParaCekildi = false;
         MaciBaslatB.SetActive(false);
         KuponMiktari.enabled = false;
-        TahminButonu.GetComponent<Button>().enabled = false;
+        TahminButonu.enabled = false;
         // The stake is taken at kickoff with no check against available money.
         int.TryParse(KuponMiktari.text, out int kupon);
         Kamera.GetComponent<Company>().Para -= kupon;
@@ -237,7 +237,7 @@ public class MacOynayis : MonoBehaviour
             ATakimiGol = 0;
             BTakimiGol = 0;
             MacBitti = false;
-            TahminButonu.GetComponent<Button>().enabled = true;
+            TahminButonu.enabled = true;
             KuponMiktari.enabled = true;
             ParayıCek.interactable = false;
         }

@@ -29,7 +29,7 @@ public class PrestijSpawn : MonoBehaviour
     {
         // The int overload of Random.Range excludes its maximum, so the position uses index 0 to 7
         // and the rotation always uses index 0.
-        GameObject yeni = (GameObject)Instantiate(Prestiges[0], SpawnLocations[Random.Range(0, 8)].transform.position, SpawnLocations[Random.Range(0, 1)].transform.rotation);
+        GameObject yeni = (GameObject)Instantiate(Prestiges[0], SpawnLocations[Random.Range(0, 8)].position, SpawnLocations[Random.Range(0, 1)].rotation);
         // The pickup just spawned gets the country and the research flag, even while older ones exist.
         yeni.GetComponent<PrestijTopla>().anadil = RP.Ulke.value;
         if(ResearchMarketing1)

@@ -74,12 +74,10 @@ public class ReklamKodu : MonoBehaviour
     public Toggle OtomatikOlustur;
     public Diller DK;
     public AnimGorev AG;
-    Basarimlar BS;
     private void Start()
     {
         // Every component is fetched from the camera object, so Start throws if any one of them is
         // missing there.
-        BS = Kamera.GetComponent<Basarimlar>();
         AP= Kamera.GetComponent<AylıkRapor>();
         gs = Kamera.GetComponent<GameStart>();
         ars = Kamera.GetComponent<Arastirma>();
@@ -572,7 +570,7 @@ public class ReklamKodu : MonoBehaviour
 
         if (ReklamTuru == 0)
         {
-            // The float Random.Range includes both ends. For example, length 1 rolls 14–25, and
+            // The int Random.Range excludes the upper end. For example, length 1 rolls 14–24, and
             // all traits at 5 add (9.3) * (9.3) = 86.49.
             ReklamKalitesi = (int)(UnityEngine.Random.Range((ReklamUzunlugu + 1) * 7, 25)
                 + UnityEngine.Random.Range((AnimasyonKalitesi + 1) * 6, 25)
