@@ -1,4 +1,4 @@
-// Marketing and money (issue 8): advert campaigns, the older advert panel and marketing reputation,
+// Marketing and money: advert campaigns, the older advert panel and marketing reputation,
 // the bank's deposits and loan, the fixed bank loans, football betting, prestige tokens.
 using System.Linq;
 using UnityEngine;
