@@ -233,9 +233,9 @@ public class Fabrika : MonoBehaviour
                     KalanGun--;
                     Sirket.Para -= IsciSayisiYukseltme * 75;
                     YukseltmeFillAmount = 0;
-                    int maasss = Random.Range((int)(GunlukMasraf * 0.8f), (int)(GunlukMasraf * 1.2f));
-                    Sirket.Para -= maasss;
-                    Kamera.GetComponent<AylıkRapor>().FabrikaMasraflari += maasss;
+                    int maas = Random.Range((int)(GunlukMasraf * 0.8f), (int)(GunlukMasraf * 1.2f));
+                    Sirket.Para -= maas;
+                    Kamera.GetComponent<AylıkRapor>().FabrikaMasraflari += maas;
                     // Hooks into a mission step that waits at level 10.
                     if (AG.Level == 10)
                     {
@@ -249,9 +249,9 @@ public class Fabrika : MonoBehaviour
                     Sirket.Para -= IsciSayisiYukseltme * 75;
                     // Each day adds 1/180 of the bar, matching the 180 days set in Yukselt2.
                     YukseltmeFillAmount += (1f / 180f);
-                    int maasss = Random.Range((int)((float)(GunlukMasraf * 0.8f)), (int)(GunlukMasraf * 1.2f));
-                    Sirket.Para -= maasss;
-                    Kamera.GetComponent<AylıkRapor>().FabrikaMasraflari += maasss;
+                    int maas = Random.Range((int)(GunlukMasraf * 0.8f), (int)(GunlukMasraf * 1.2f));
+                    Sirket.Para -= maas;
+                    Kamera.GetComponent<AylıkRapor>().FabrikaMasraflari += maas;
                 }
             }
             else

@@ -308,7 +308,7 @@ public class FactoryInfo : MonoBehaviour
 		this.IsciKatsayisiInt = (int)this.IsciKatsayisi;
 		// With 12 hours, workload 6 and uyumkatsayisi 1 this gives 12 * 3.6 * 2 * 1 * 1.8 =
 		// 155.52.
-		this.IsciKatsayisi = (float)this.calismasaati * ((float)this.workload * 0.6f) * 2f * this.uyumkatsayisi * 1.8f;
+		this.IsciKatsayisi = this.calismasaati * (this.workload * 0.6f) * 2f * this.uyumkatsayisi * 1.8f;
 		// Spy points are held within 0 to 100.
 		if (this.CasuslukPuani >= 100f)
 		{
@@ -322,7 +322,7 @@ public class FactoryInfo : MonoBehaviour
 		this.fabrikadegeri = this.FabrikaGelismisligiInt * 10000000;
 		// Development is a weighted sum: half the known world population, one per 7 factories
 		// (integer division), 0.833 per research, and a tenth of the drink taste.
-		this.FabrikaGelismisligi = (float)this.GSKodu.DunyaNufusuBilinen / 2f + (float)(this.GSKodu.FabrikaSayisi / 7) + (float)this.Arastirma.ArastirmaSayisi * 0.833f + (float)this.Icecek.icecektadi / 10f;
+		this.FabrikaGelismisligi = this.GSKodu.DunyaNufusuBilinen / 2f + (float)(this.GSKodu.FabrikaSayisi / 7) + this.Arastirma.ArastirmaSayisi * 0.833f + this.Icecek.icecektadi / 10f;
 		this.IsciText2.text = this.iscisayisi + "/" + this.iscikapasitesi;
 		this.fabrikahizi = (int)this.fabrikahizifloat;
 		// Any boss effect above 1 becomes 1.2, and zero or negative becomes 1, so the factor ends
@@ -360,11 +360,11 @@ public class FactoryInfo : MonoBehaviour
 		// Computed in integers: happiness 64 with Harmony 0 gives 50 + (32 + 0) / 2 = 66, plus 5
 		// after ResearchIndustrial1.
 		this.uyumfloat = 50 + (this.mutluluk * 5 / 10 + this.Harmony) / 2 + Convert.ToInt32(this.Arastirma.ResearchIndustrial1) * 5;
-		this.MutlulukKatSayi = (1.5f + (float)(this.maas - 500) / 1000f) * (0.8f + this.izingunu * 0.8f) * (0.4f + (1f - (float)this.workload * (float)this.calismasaati / 180f) * 2.5f) * 14f;
+		this.MutlulukKatSayi = (1.5f + (this.maas - 500) / 1000f) * (0.8f + this.izingunu * 0.8f) * (0.4f + (1f - (float)this.workload * (float)this.calismasaati / 180f) * 2.5f) * 14f;
 		this.mutlulukfloat = (int)(this.MutlulukDiger + this.MutlulukKatSayi);
 		// Example with wage 1000, no holidays, workload 6 and 12 hours: 2.0 * 0.8 * (0.5 + 0.6 *
 		// 2.5) * 20 = 64, times morale 1.0.
-		this.mutluluk = (int)(((1.5f + (float)(this.maas - 500) / 1000f) * (0.8f + this.izingunu * 0.7f) * (0.5f + (1f - (float)this.workload * (float)this.calismasaati / 180f) * 2.5f) * 20f) * this.IsciMorali);
+		this.mutluluk = (int)(((1.5f + (this.maas - 500) / 1000f) * (0.8f + this.izingunu * 0.7f) * (0.5f + (1f - (float)this.workload * (float)this.calismasaati / 180f) * 2.5f) * 20f) * this.IsciMorali);
 		this.uyum = (int)this.uyumfloat;
 		this.FabrikaHiziT.text = " " + this.fabrikahizi + "/Day";
 		// The real workload is the chosen level plus 5; with the 1 to 10 clamp below, it ranges
@@ -393,21 +393,13 @@ public class FactoryInfo : MonoBehaviour
 		{
 			this.iscisayisi = this.iscikapasitesi;
 		}
-		this.iscisayisit.text = string.Concat(new object[]
-		{
-			"(",
-			this.iscisayisi,
-			"/",
-			this.iscikapasitesi,
-			")"
-		});
+		this.iscisayisit.text = "(" + this.iscisayisi + "/" + this.iscikapasitesi + ")";
 		// Empty or non-numeric text keeps the last hour read.
 		this.baslamasaati = int.TryParse(this.baslamasaatigir.text, out int baslama) ? baslama : this.baslamasaati;
 		// The end hour is built from last frame's working hours, because calismasaati is reread
 		// only on the next line.
 		this.bitissaati = this.baslamasaati + this.calismasaati;
-		int num = int.TryParse(this.calismasaatigir.text, out int calisma) ? calisma : this.calismasaati;
-		this.calismasaati = num;
+		this.calismasaati = int.TryParse(this.calismasaatigir.text, out int calisma) ? calisma : this.calismasaati;
 		this.bitissaatigir.text = this.bitissaati.ToString();
 		// Working hours are capped at 12, and the start field is reset to 12 when it is set later
 		// than that.

@@ -75,15 +75,15 @@ public class NeededMaterials : MonoBehaviour
                 if (Depo.BogurtlenAroma < 1000000)
                 {
                     aroma1sayisiint = (int)Depo.BogurtlenAroma;
-                    // Integer division drops the remainder, so 999999 shows as "999K" and 500
-                    // shows as "0K".
+                    // Thousands with every decimal kept, so 999999 shows as "999.999K" and 500 as
+                    // "0.5K".
                     Aroma1Sayisi.text = (Depo.BogurtlenAroma / 1000).ToString() + "K";
                 }
                 else
                 {
                     aroma1sayisiint = (int)Depo.BogurtlenAroma;
-                    // The float cast keeps one decimal, so 2500000 shows as "2.5M".
-                    Aroma1Sayisi.text = ((float)Depo.BogurtlenAroma / 1000000).ToString("F1") + "M";
+                    // F1 keeps one decimal, so 2500000 shows as "2.5M".
+                    Aroma1Sayisi.text = (Depo.BogurtlenAroma / 1000000).ToString("F1") + "M";
                 }
                 break;
             case 1:
@@ -95,7 +95,7 @@ public class NeededMaterials : MonoBehaviour
                 else
                 {
                     aroma1sayisiint = (int)Depo.CilekAroma;
-                    Aroma1Sayisi.text = ((float)Depo.CilekAroma / 1000000).ToString("F1") + "M";
+                    Aroma1Sayisi.text = (Depo.CilekAroma / 1000000).ToString("F1") + "M";
                 }
                 break;
             case 2:
@@ -108,7 +108,7 @@ public class NeededMaterials : MonoBehaviour
                 else
                 {
                     aroma1sayisiint = (int)Depo.ElmaAroma;
-                    Aroma1Sayisi.text = ((float)Depo.ElmaAroma / 1000000).ToString("F1") + "M";
+                    Aroma1Sayisi.text = (Depo.ElmaAroma / 1000000).ToString("F1") + "M";
                 }
                 break;
             case 3:
@@ -121,7 +121,7 @@ public class NeededMaterials : MonoBehaviour
                 else
                 {
                     aroma1sayisiint = (int)Depo.KirazAroma;
-                    Aroma1Sayisi.text = ((float)Depo.KirazAroma / 1000000).ToString("F1") + "M";
+                    Aroma1Sayisi.text = (Depo.KirazAroma / 1000000).ToString("F1") + "M";
                 }
                 break;
             case 4:
@@ -134,7 +134,7 @@ public class NeededMaterials : MonoBehaviour
                 else
                 {
                     aroma1sayisiint = (int)Depo.PortakalAroma;
-                    Aroma1Sayisi.text = ((float)Depo.PortakalAroma / 1000000).ToString("F1") + "M";
+                    Aroma1Sayisi.text = (Depo.PortakalAroma / 1000000).ToString("F1") + "M";
                 }
                 break;
             case 5:
@@ -147,7 +147,7 @@ public class NeededMaterials : MonoBehaviour
                 else
                 {
                     aroma1sayisiint = (int)Depo.SeftaliAroma;
-                    Aroma1Sayisi.text = ((float)Depo.SeftaliAroma / 1000000).ToString("F1") + "M";
+                    Aroma1Sayisi.text = (Depo.SeftaliAroma / 1000000).ToString("F1") + "M";
                 }
                 break;
             case 6:
@@ -160,7 +160,7 @@ public class NeededMaterials : MonoBehaviour
                 else
                 {
                     aroma1sayisiint = (int)Depo.UzumAroma;
-                    Aroma1Sayisi.text = ((float)Depo.UzumAroma / 1000000).ToString("F1") + "M";
+                    Aroma1Sayisi.text = (Depo.UzumAroma / 1000000).ToString("F1") + "M";
                 }
                 break;
             case 7:
@@ -173,7 +173,7 @@ public class NeededMaterials : MonoBehaviour
                 else
                 {
                     aroma1sayisiint = (int)Depo.AnanasAroma;
-                    Aroma1Sayisi.text = ((float)Depo.AnanasAroma / 1000000).ToString("F1") + "M";
+                    Aroma1Sayisi.text = (Depo.AnanasAroma / 1000000).ToString("F1") + "M";
                 }
                 break;
             case 8:
@@ -186,7 +186,7 @@ public class NeededMaterials : MonoBehaviour
                 else
                 {
                     aroma1sayisiint = (int)Depo.LimonAroma;
-                    Aroma1Sayisi.text = ((float)Depo.LimonAroma / 1000000).ToString("F1") + "M";
+                    Aroma1Sayisi.text = (Depo.LimonAroma / 1000000).ToString("F1") + "M";
                 }
                 break;
             case 9:
@@ -199,7 +199,7 @@ public class NeededMaterials : MonoBehaviour
                 else
                 {
                     aroma1sayisiint = (int)Depo.GreyfurtAroma;
-                    Aroma1Sayisi.text = ((float)Depo.GreyfurtAroma / 1000000).ToString("F1") + "M";
+                    Aroma1Sayisi.text = (Depo.GreyfurtAroma / 1000000).ToString("F1") + "M";
                 }
                 break;
             case 10:
@@ -212,7 +212,7 @@ public class NeededMaterials : MonoBehaviour
                 else
                 {
                     aroma1sayisiint = (int)Depo.KarpuzAroma;
-                    Aroma1Sayisi.text = ((float)Depo.KarpuzAroma / 1000000).ToString("F1") + "M";
+                    Aroma1Sayisi.text = (Depo.KarpuzAroma / 1000000).ToString("F1") + "M";
                 }
                 break;
             case 11:
@@ -225,7 +225,7 @@ public class NeededMaterials : MonoBehaviour
                 else
                 {
                     aroma1sayisiint = (int)Depo.ArmutAroma;
-                    Aroma1Sayisi.text = ((float)Depo.ArmutAroma / 1000000).ToString("F1") + "M";
+                    Aroma1Sayisi.text = (Depo.ArmutAroma / 1000000).ToString("F1") + "M";
                 }
                 break;
             case 12:
@@ -238,7 +238,7 @@ public class NeededMaterials : MonoBehaviour
                 else
                 {
                     aroma1sayisiint = (int)Depo.NarAroma;
-                    Aroma1Sayisi.text = ((float)Depo.NarAroma / 1000000).ToString("F1") + "M";
+                    Aroma1Sayisi.text = (Depo.NarAroma / 1000000).ToString("F1") + "M";
                 }
                 break;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-// Token: 0x0200016E RID: 366
 public class UlasimAraclari : MonoBehaviour
 {
 	public int TirSayisi;
@@ -44,7 +43,6 @@ public class UlasimAraclari : MonoBehaviour
 
 	public Text GemiFiyatiT;
 
-	// Token: 0x060011FA RID: 4602 RVA: 0x000B5CDE File Offset: 0x000B3EDE
 	private void Start()
 	{
 		this.TirFiyati = 80000;
@@ -52,7 +50,6 @@ public class UlasimAraclari : MonoBehaviour
 		this.Sirket = this.Kamera.GetComponent<Company>();
 	}
 
-	// Token: 0x060011FB RID: 4603 RVA: 0x000B5D04 File Offset: 0x000B3F04
 	private void Update()
 	{
 		// Trucks in use come out of the owned count; the shown text is available/owned, e.g. 5
@@ -63,45 +60,36 @@ public class UlasimAraclari : MonoBehaviour
 		this.SoforMaasiText.text = "Driver Costs: " + this.SoforMaasi * this.TirSayisi + "$";
 		this.GemiFiyatiT.text = this.GemiFiyati.ToString() + "$";
 		this.TirFiyatiT.text = this.TirFiyati.ToString() + "$";
-		this.TirSayisiText.text = string.Concat(new object[]
-		{
-			"Truck Count: ",
-			this.KullanilabilirTirSayisi,
-			"/",
-			this.TirSayisi
-		});
+		this.TirSayisiText.text = "Truck Count: " + this.KullanilabilirTirSayisi + "/" + this.TirSayisi;
 		this.GemiSayisiText.text = this.GemiSayisi + " Ship";
 	}
 
-	// Token: 0x060011FC RID: 4604 RVA: 0x000B5E04 File Offset: 0x000B4004
 	public void TirAl()
 	{
 		// A purchase needs the full price in hand; otherwise only the error sound plays and
 		// nothing changes.
-		if (this.Sirket.Para >= (float)this.TirFiyati)
+		if (this.Sirket.Para >= this.TirFiyati)
 		{
 			this.TirSayisi++;
-			this.Sirket.Para -= (float)this.TirFiyati;
+			this.Sirket.Para -= this.TirFiyati;
 			this.Kaynak.PlayOneShot(this.Tikirti);
 			return;
 		}
 		this.Kaynak.PlayOneShot(this.Hata);
 	}
 
-	// Token: 0x060011FD RID: 4605 RVA: 0x000B5E78 File Offset: 0x000B4078
 	public void GemiAl()
 	{
-		if (this.Sirket.Para >= (float)this.GemiFiyati)
+		if (this.Sirket.Para >= this.GemiFiyati)
 		{
 			this.GemiSayisi++;
-			this.Sirket.Para -= (float)this.GemiFiyati;
+			this.Sirket.Para -= this.GemiFiyati;
 			this.Kaynak.PlayOneShot(this.Tikirti);
 			return;
 		}
 		this.Kaynak.PlayOneShot(this.Hata);
 	}
 
-	// Token: 0x060011FE RID: 4606 RVA: 0x000B5EEE File Offset: 0x000B40EE
 	public void TransportAc()
 	{
 		this.TransportMenusu.SetActive(true);
@@ -109,7 +97,6 @@ public class UlasimAraclari : MonoBehaviour
 		this.Kaynak.PlayOneShot(this.Tikirti2);
 	}
 
-	// Token: 0x0600120A RID: 4618 RVA: 0x000BA13B File Offset: 0x000B833B
 	public void DepoAc()
 	{
 		this.DepoMenusu.SetActive(true);

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-// Token: 0x0200016F RID: 367
 public class Ulke : MonoBehaviour
 {
 	public Sprite Bayrak;
@@ -215,7 +214,6 @@ public class Ulke : MonoBehaviour
 
 	public bool SatisMenajeri;
 
-	// Token: 0x060012D3 RID: 4819 RVA: 0x000BA840 File Offset: 0x000B8A40
 	private void Start()
 	{
 		this.BS = this.Kamera.GetComponent<Basarimlar>();
@@ -241,7 +239,6 @@ public class Ulke : MonoBehaviour
 		this.IndirimVarMi = false;
 	}
 
-	// Token: 0x060012D4 RID: 4820 RVA: 0x000BA9CC File Offset: 0x000B8BCC
 	public void KesinlikleOyledir()
 	{
 		// Each rival's starting prestige is a random int from [10, 15*(ZorlukTipi+3)) times its
@@ -256,16 +253,15 @@ public class Ulke : MonoBehaviour
 		{
 			if (this.SirketPrestijler[i] >= 80f)
 			{
-				this.SirketPrestijler[i] = (float)UnityEngine.Random.Range(70, 90);
+				this.SirketPrestijler[i] = UnityEngine.Random.Range(70, 90);
 			}
 			if (this.SirketPrestijler[i] <= 25f)
 			{
-				this.SirketPrestijler[i] = (float)UnityEngine.Random.Range(23, 40);
+				this.SirketPrestijler[i] = UnityEngine.Random.Range(23, 40);
 			}
 		}
 	}
 
-	// Token: 0x060012D5 RID: 4821 RVA: 0x000BAB74 File Offset: 0x000B8D74
 	private void Update()
 	{
 		// A NaN Aktiflik would spread through the share and demand formulas, so it is reset to
@@ -303,7 +299,7 @@ public class Ulke : MonoBehaviour
 			break;
 		}
 		// The demand growth is floored at 1 here, as it divides.
-		this.AktiflikCarpis = (float)this.SatilanMiktar / (Math.Max(this.OrtalamaTalepArtisi, 1f) * 3f);
+		this.AktiflikCarpis = this.SatilanMiktar / (Math.Max(this.OrtalamaTalepArtisi, 1f) * 3f);
 		if (this.ReklamGunu > 0)
 		{
 			this.ReklamVarMi = true;
@@ -350,7 +346,7 @@ public class Ulke : MonoBehaviour
 		{
 			this.Popularite = 100f;
 		}
-		this.TalepYuzde = this.UlkeninTalebi / (float)this.MaksiumumTalep;
+		this.TalepYuzde = this.UlkeninTalebi / this.MaksiumumTalep;
 		if (this.Aktiflik > 1f)
 		{
 			this.Aktiflik = 1f;
@@ -375,7 +371,7 @@ public class Ulke : MonoBehaviour
 		this.BizimSirketPazarPayi = this.Prestij * 5f * ((100f - this.MR.MarketShareEffect) / 100f) * this.Aktiflik * 2f * 0.8f * 0.67f;
 		// Autosell only starts a shipment when the batch is over 99 bottles, fits both demand and
 		// factory stock, and the price does not exceed DrinkValue.
-		if (this.Autosell && (float)this.SatilanMiktar <= this.UlkeninTalebi && this.SatilanFiyat <= this.DrinkValue && this.MevcutSise >= this.SatilanMiktar && this.SatilanMiktar > 99)
+		if (this.Autosell && this.SatilanMiktar <= this.UlkeninTalebi && this.SatilanFiyat <= this.DrinkValue && this.MevcutSise >= this.SatilanMiktar && this.SatilanMiktar > 99)
 		{
 			this.YoldaMi = true;
 		}
@@ -410,12 +406,12 @@ public class Ulke : MonoBehaviour
 				{
 					// Prestige gains shrink as prestige nears 100 and scale inversely with
 					// population.
-					this.Prestij += UnityEngine.Random.Range((float)this.GunBoyuPara * (((float)this.rk.ReklamKalitesi - 30f) / 50f) / 1.3f, (float)this.GunBoyuPara * ((float)this.rk.ReklamKalitesi / 100f) * 1.5f) / this.Nufus * (100f - this.Prestij) / 100f * this.FocusedCountry * ((100f + this.MR.ADEffect) / 100f) * 1.1f * (0.5f + this.ZorlukKatsayisi / 2f) * 0.65f;
-					this.Popularite += UnityEngine.Random.Range((float)this.GunBoyuPara * (((float)this.rk.ReklamKalitesi - 30f) / 50f) / 1.3f, (float)this.GunBoyuPara * ((float)this.rk.ReklamKalitesi / 100f) * 1.5f) * 1.3f / this.Nufus * 10f * ((140f - this.Popularite) / 100f) * this.ZorlukKatsayisi;
+					this.Prestij += UnityEngine.Random.Range(this.GunBoyuPara * ((this.rk.ReklamKalitesi - 30f) / 50f) / 1.3f, this.GunBoyuPara * (this.rk.ReklamKalitesi / 100f) * 1.5f) / this.Nufus * (100f - this.Prestij) / 100f * this.FocusedCountry * ((100f + this.MR.ADEffect) / 100f) * 1.1f * (0.5f + this.ZorlukKatsayisi / 2f) * 0.65f;
+					this.Popularite += UnityEngine.Random.Range(this.GunBoyuPara * ((this.rk.ReklamKalitesi - 30f) / 50f) / 1.3f, this.GunBoyuPara * (this.rk.ReklamKalitesi / 100f) * 1.5f) * 1.3f / this.Nufus * 10f * ((140f - this.Popularite) / 100f) * this.ZorlukKatsayisi;
 				}
 				if (this.rk.ReklamTuruDD.value == 1)
 				{
-					this.Popularite += UnityEngine.Random.Range((float)this.GunBoyuPara * (((float)this.rk.ReklamKalitesi - 30f) / 50f) / 1.3f, (float)this.GunBoyuPara * ((float)this.rk.ReklamKalitesi / 100f) * 1.5f) * 2.5f / this.Nufus * 10f * ((140f - this.Popularite) / 100f);
+					this.Popularite += UnityEngine.Random.Range(this.GunBoyuPara * ((this.rk.ReklamKalitesi - 30f) / 50f) / 1.3f, this.GunBoyuPara * (this.rk.ReklamKalitesi / 100f) * 1.5f) * 2.5f / this.Nufus * 10f * ((140f - this.Popularite) / 100f);
 				}
 				// On the last paid day, auto-renewal restarts the campaign for 1*7+1 = 8 days, and
 				// the decrement below leaves 7.
@@ -427,7 +423,7 @@ public class Ulke : MonoBehaviour
 				// GunBoyuPara is in thousands; both the report and the cash are charged times
 				// 1000.
 				this.AP.ReklamMasraflari += this.GunBoyuPara * 1000;
-				this.Sirket.Para -= (float)(this.GunBoyuPara * 1000);
+				this.Sirket.Para -= this.GunBoyuPara * 1000;
 				this.ReklamGunu--;
 			}
 			this.TalepArtisi();
@@ -483,10 +479,10 @@ public class Ulke : MonoBehaviour
 			this.KarsilanamayanGun = 0;
 			if (this.arastirma.ResearchMarketing1)
 			{
-				this.Prestij += (float)this.SatilanMiktar / (this.Nufus * this.Prestij * 7500f) * 4f * this.ZorlukKatsayisi;
+				this.Prestij += this.SatilanMiktar / (this.Nufus * this.Prestij * 7500f) * 4f * this.ZorlukKatsayisi;
 			}
-			this.AP.Sales += (int)(this.SatilanFiyat * (float)this.SatilanMiktar);
-			this.Sirket.Para += this.SatilanFiyat * (float)this.SatilanMiktar;
+			this.AP.Sales += (int)(this.SatilanFiyat * this.SatilanMiktar);
+			this.Sirket.Para += this.SatilanFiyat * this.SatilanMiktar;
 			if (this.Aktiflik < 99.8f)
 			{
 				// Activity moves toward 1 by an amount that shrinks as demand saturates
@@ -496,7 +492,7 @@ public class Ulke : MonoBehaviour
 				this.Akkktiflikk = (1.0000001f - this.Aktiflik) * (this.AktiflikCarpis + 1E-08f) * (1.000001f - this.TalepYuzde) / 50f / this.Nufus * 100f;
 			}
 			this.YoldaMi = false;
-			base.gameObject.GetComponent<Ulke>().UlkeninTalebi -= (float)this.SatilanMiktar;
+			base.gameObject.GetComponent<Ulke>().UlkeninTalebi -= this.SatilanMiktar;
 			if (this.SatisMenajeri)
 			{
 				this.SatilanMiktar = (int)this.OrtalamaTalepArtisi;
@@ -514,20 +510,18 @@ public class Ulke : MonoBehaviour
 		this.DrinkValue = this.icecekdegerbelirleyici / 100f * 1f * this.AlimGucu * 1.9f * this.Icecek.KaliteYuz * this.FocusedCountry;
 	}
 
-	// Token: 0x060012DA RID: 4826 RVA: 0x000BB650 File Offset: 0x000B9850
 	public void Talep()
 	{
 		if (this.IndirimVarMi)
 		{
 			// Both branches scale by population, prestige, share, unmet demand and popularity; the
 			// discount branch adds a factor of about 1.4.
-			this.OrtalamaTalepArtisi = (int)((float)this.Nufus * UnityEngine.Random.Range(1650, 1850) * (this.Prestij / 100f) * this.BizimSirketPazarPayiYuzde / 50f * this.FocusedCountry * (1.0 - (double)this.TalepYuzde * 1.3) * (double)(this.Popularite / 200f + 0.5f) * 1.3999999761581421) * 5 * this.TalepAvantaji * this.TalepteZorluk * 1.6f;
+			this.OrtalamaTalepArtisi = (int)(this.Nufus * UnityEngine.Random.Range(1650, 1850) * (this.Prestij / 100f) * this.BizimSirketPazarPayiYuzde / 50f * this.FocusedCountry * (1.0 - this.TalepYuzde * 1.3) * (this.Popularite / 200f + 0.5f) * 1.4f) * 5 * this.TalepAvantaji * this.TalepteZorluk * 1.6f;
 			return;
 		}
-		this.OrtalamaTalepArtisi = (int)((float)this.Nufus * UnityEngine.Random.Range(1650, 1850) * (this.Prestij / 100f) * this.BizimSirketPazarPayiYuzde / 50f * this.FocusedCountry * (1.0 - (double)this.TalepYuzde * 1.3) * (double)(this.Popularite / 200f + 0.5f)) * 5 * this.TalepAvantaji * this.TalepteZorluk * 1.6f;
+		this.OrtalamaTalepArtisi = (int)(this.Nufus * UnityEngine.Random.Range(1650, 1850) * (this.Prestij / 100f) * this.BizimSirketPazarPayiYuzde / 50f * this.FocusedCountry * (1.0 - this.TalepYuzde * 1.3) * (this.Popularite / 200f + 0.5f)) * 5 * this.TalepAvantaji * this.TalepteZorluk * 1.6f;
 	}
 
-	// Token: 0x060012DB RID: 4827 RVA: 0x000BB768 File Offset: 0x000B9968
 	public void TalepArtisi()
 	{
 		this.Popularite -= UnityEngine.Random.Range(0f, 60f / this.Nufus * (this.Prestij / 110f));
@@ -542,7 +536,7 @@ public class Ulke : MonoBehaviour
 		{
 			if (i <= 4)
 			{
-				this.SirketPazarPaylari[i] = this.SirketPrestijler[i] * (float)(this.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[this.Blok] + 1) * this.SirketMarketingReputation[i];
+				this.SirketPazarPaylari[i] = this.SirketPrestijler[i] * (this.Sirketler[i].GetComponent<Sirketler>().OdakPuanlari[this.Blok] + 1) * this.SirketMarketingReputation[i];
 			}
 			this.ToplamPazarPayi = this.SirketPazarPaylari[0] + this.SirketPazarPaylari[1] + this.SirketPazarPaylari[2] + this.BizimSirketPazarPayi + this.SirketPazarPaylari[3];
 			this.SirketPazarPaylariYuzde[0] = this.SirketPazarPaylari[0] * 100f / this.ToplamPazarPayi;
@@ -572,13 +566,11 @@ public class Ulke : MonoBehaviour
 		this.SirketPrestijler[3] += this.Sirketler[3].GetComponent<Sirketler>().OdakPuanlari[this.Blok] * this.Sirketler[3].GetComponent<Sirketler>().MarketReputation * (104f - this.SirketPrestijler[3]) / 100f * this.Sirketler[3].GetComponent<Sirketler>().icecektadi / this.Nufus / 1.5f;
 	}
 
-	// Token: 0x0600130C RID: 4876 RVA: 0x000BC167 File Offset: 0x000BA367
 	public void Kapat()
 	{
 		this.Icecek.Kapat();
 	}
 
-	// Token: 0x06001323 RID: 4899 RVA: 0x000BC74C File Offset: 0x000BA94C
 	public void DepoHesaplama()
 	{
 		// Totals are rebuilt from zero across all factories on each call, so it is safe to call
