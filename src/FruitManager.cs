@@ -94,7 +94,6 @@ public class FruitManager : MonoBehaviour
 		this.MesajGJ.SetActive(true);
 		yield return new WaitForSecondsRealtime(5f);
 		this.MesajGJ.SetActive(false);
-		yield break;
 	}
 
 	/// <summary>

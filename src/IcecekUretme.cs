@@ -247,7 +247,7 @@ public class IcecekUretme : MonoBehaviour
     public void icecegionayla()
     {
         // The int overload of Random.Range excludes its upper bound, so Sans falls in 5..29.
-        Sans = UnityEngine.Random.Range(5, Mathf.FloorToInt(30));
+        Sans = UnityEngine.Random.Range(5, 30);
         SelectAroma1.interactable = false;
         SelectAroma2.interactable = false;
         icecekismigir.interactable = false;

@@ -124,7 +124,6 @@ public class Storage : MonoBehaviour
     void Start()
     {
         BS = Kamera.GetComponent<Basarimlar>();
-        Gorevler GR = Kamera.GetComponent<Gorevler>();
         gs = Kamera.GetComponent<GameStart>();
         AG = GameObject.Find("Görevler").GetComponent<AnimGorev>();
         // Start runs once, so this resets the value on every scene load regardless of any value
@@ -905,8 +904,7 @@ public class Storage : MonoBehaviour
         {
             Kaynak.PlayOneShot(Tikirti);
             SeftaliAcikMi = true;
-            // Only the peach extraction sets this toggle. Gorevler is the inspector-assigned
-            // field, not the local component looked up in Start.
+            // Only the peach extraction sets this toggle, on the inspector-assigned Gorevler.
             Gorevler.Aroma.isOn = true;
             if (AG.Level == 4)
             {
