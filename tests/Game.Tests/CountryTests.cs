@@ -1,4 +1,4 @@
-// Countries and markets (jobs C1-C6): pick a country, sell drinks there, market share, focus country,
+// Countries and markets: pick a country, sell drinks there, market share, focus country,
 // crisis and news, statistics.
 using System;
 using UnityEngine;

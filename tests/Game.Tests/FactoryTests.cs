@@ -1,4 +1,4 @@
-// Factories (jobs F1-F4): open and upgrade, workers and expenses, workforce policy, transport and contracts.
+// Factories: open and upgrade, workers and expenses, workforce policy, transport and contracts.
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;

@@ -1,4 +1,4 @@
-// Fruit, drinks, production, research, agriculture (jobs P1-P6) and the rules they rest on.
+// Fruit, drinks, production, research, agriculture and the rules they rest on.
 using UnityEngine;
 using Xunit;
 
